@@ -1,0 +1,19 @@
+/*
+ * Declares a component whose Start and Update callbacks are empty, so it does nothing.
+ */
+using UnityEngine;
+
+public class GUIFixerInGame : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+}

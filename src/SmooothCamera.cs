@@ -1,0 +1,49 @@
+using UnityEngine;
+
+[AddComponentMenu("Camera-Control/Smooth Follow CSharp")]
+public class SmooothCamera: MonoBehaviour {
+public Transform PlayerPos;
+public Transform target;
+public float distance = 10.0f;
+public float height = 5.0f;
+public float heightDamping = 2.0f;
+public float rotationDamping = 3.0f;
+ 
+	// Use this for initialization
+	void Start () {
+	AdsManager.Instance.SetStatus(ReachedPage.InGame,0);
+	Invoke("delayIngameRequestadmob",1.0f);
+	}
+
+	void delayIngameRequestadmob(){
+	}
+	
+	// Update is called once per frame
+	void LateUpdate () {
+	
+	
+    if (!target && GameObject.Find("CamLookAt"))
+        target = GameObject.Find("CamLookAt").transform;
+ 
+    if (!target)
+        return;
+
+    float wantedRotationAngle = target.eulerAngles.y;
+    float wantedHeight = target.position.y + height;
+ 
+    float currentRotationAngle = transform.eulerAngles.y;
+    float currentHeight = transform.position.y;
+ 
+    currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+ 
+    currentHeight = Mathf.Lerp (currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+ 
+    Quaternion currentRotation = Quaternion.Euler (0, currentRotationAngle, 0);
+    transform.position = target.position;
+	transform.position = Vector3.Lerp(transform.position, target.position, 5*Time.deltaTime);
+    transform.position -= currentRotation * Vector3.forward * distance;
+ 
+    transform.position = new Vector3(transform.position.x,currentHeight,transform.position.z);
+    transform.LookAt (target);
+	}
+}

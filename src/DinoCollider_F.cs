@@ -71,8 +71,8 @@ public class DinoCollider_F : MonoBehaviour {
             ScoreInGame = ScoreInGame + 50;
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 50, Obj.transform.position);
             Count_Stag++;
-            Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 50);
+            Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 50);
             if (ForestTaskScript.myScript.Count_Stag > 0 && Count_Stag <= ForestTaskScript.myScript.Count_Stag)
             {
                 ForestTaskScript.myScript.TargetCountDone++;
@@ -92,8 +92,8 @@ public class DinoCollider_F : MonoBehaviour {
             ScoreInGame = ScoreInGame + 100;
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Zebra++;
-            Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+            Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
             if (ForestTaskScript.myScript.Count_Zebra > 0 && Count_Zebra <= ForestTaskScript.myScript.Count_Zebra)
             {
                 ForestTaskScript.myScript.TargetCountDone++;
@@ -113,8 +113,8 @@ public class DinoCollider_F : MonoBehaviour {
             ScoreInGame = ScoreInGame + 100;
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Sheep++;
-            Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+            Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
 
             if (ForestTaskScript.myScript.Count_Sheep > 0 && Count_Sheep <= ForestTaskScript.myScript.Count_Sheep)
             {
@@ -157,8 +157,8 @@ public class DinoCollider_F : MonoBehaviour {
                 ScoreInGame = ScoreInGame + 100;
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Prasaaurolophs++;
-                Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+                Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
                 if (ForestTaskScript.myScript.Count_Prasaaurolophs > 0 && Count_Prasaaurolophs <= ForestTaskScript.myScript.Count_Prasaaurolophs)
                 {
                     ForestTaskScript.myScript.TargetCountDone++;
@@ -211,8 +211,8 @@ public class DinoCollider_F : MonoBehaviour {
                 ScoreInGame = ScoreInGame + 100;
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Ankylosaurus++;
-                Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+                Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
                 if (ForestTaskScript.myScript.Count_Ankylosaurus > 0 && Count_Ankylosaurus <= ForestTaskScript.myScript.Count_Ankylosaurus)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -265,8 +265,8 @@ public class DinoCollider_F : MonoBehaviour {
                 ScoreInGame = ScoreInGame + 100;
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Stegosaurus++;
-                Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+                Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
                 if (ForestTaskScript.myScript.Count_Stegosaurus > 0 && Count_Stegosaurus <= ForestTaskScript.myScript.Count_Stegosaurus)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -320,8 +320,8 @@ public class DinoCollider_F : MonoBehaviour {
                 ScoreInGame = ScoreInGame + 100;
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Apatosaurus++;
-                Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+                Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
                 if (ForestTaskScript.myScript.Count_Apatosaurus > 0 && Count_Apatosaurus <= ForestTaskScript.myScript.Count_Apatosaurus)
                 {
                     ForestTaskScript.myScript.TargetCountDone += 1;
@@ -348,8 +348,8 @@ public class DinoCollider_F : MonoBehaviour {
             ScoreInGame = ScoreInGame + 100;
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Bear++;
-            Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+            Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
 
             if (ForestTaskScript.myScript.Count_Bear > 0 && Count_Bear <= ForestTaskScript.myScript.Count_Bear)
             {
@@ -374,8 +374,8 @@ public class DinoCollider_F : MonoBehaviour {
             ScoreInGame = ScoreInGame + 100;
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Cow++;
-            Obj.rigidbody.AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * 30);
+            Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);
 
             if (ForestTaskScript.myScript.Count_Cow > 0 && Count_Cow <= ForestTaskScript.myScript.Count_Cow)
             {
@@ -423,8 +423,8 @@ public class DinoCollider_F : MonoBehaviour {
             TargetCheck();
         }
         obj.tag = "SecondHit";
-        obj.GetComponent<Rigidbody>().AddForce((new Vector3(DinoCtrl_F.myScript.DinoMovement.x,
-                       DinoCtrl_F.myScript.DinoMovement.y, DinoCtrl_F.myScript.DinoMovement.z)) * speed);
+        obj.GetComponent<Rigidbody>().AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
+                       DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * speed);
                        
          
         Destroy(obj.GetComponent<Rigidbody>(), 3);

@@ -617,10 +617,10 @@ public class PlayArea : MonoBehaviour {
 		
 		if(SceneManager.GetActiveScene ().name == "Snow_Final")
 		{
-			DinoCtrl_F.myScript.MakeIdle();
+			DinoController.myScript.MakeIdle();
 		}else
 		{
-			DinoCtrl_F.myScript.MakeIdle();
+			DinoController.myScript.MakeIdle();
 		}
 
 		iTween.FadeTo(Btn_Pause.gameObject, iTween.Hash("alpha",0f, "time",0.2f, "delay",0f, "easetype", iTween.EaseType.linear));
@@ -751,10 +751,10 @@ public class PlayArea : MonoBehaviour {
 		
 		if(SceneManager.GetActiveScene ().name == "Snow_Final")
 		{
-			DinoCtrl_F.myScript.MakeIdle();
+			DinoController.myScript.MakeIdle();
 		}else
 		{
-			DinoCtrl_F.myScript.MakeIdle();
+			DinoController.myScript.MakeIdle();
 		}
 		TargetBtnHelp.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0f);
 		if(TargetBtnHelp_Text != null)
@@ -841,10 +841,10 @@ public class PlayArea : MonoBehaviour {
 		Text_TargetDone.enabled = false;
 		if(SceneManager.GetActiveScene ().name == "Snow_Final")
 		{
-			DinoCtrl_F.myScript.MakeIdle();
+			DinoController.myScript.MakeIdle();
 		}else
 		{
-			DinoCtrl_F.myScript.MakeIdle();
+			DinoController.myScript.MakeIdle();
 		}
 		TargetBtnHelp.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0f);
 		if(TargetBtnHelp_Text != null)

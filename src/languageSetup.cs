@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Threading;
 using System.Xml;
+using Debug = UnityEngine.Debug;
 using UnityEngine;
 
 public class languageSetup : MonoBehaviour

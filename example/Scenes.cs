@@ -1,0 +1,156 @@
+/*
+ * The scene files' part, for the host: puts each level's objects in place when the engine stand-in
+ * loads it (Menu, Loading, Desert_Final, Snow_Final). Each object is built inactive, its serialized
+ * references get blank placeholders, the references a level joins are set, and then the level is
+ * activated, as a loaded scene is.
+ */
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Scenes
+{
+	static readonly List<GameObject> built = new List<GameObject>();
+
+	/// <summary>Builds each level's objects when the engine loads it.</summary>
+	public static void Register()
+	{
+		SceneManager.sceneLoaded = (scene, mode) => Build(scene.name);
+	}
+
+	public static void Build(string level)
+	{
+		built.Clear();
+		Camera();
+		if (level == "Menu") Menu();
+		else if (level == "Loading") Loading();
+		else if (level == "Desert_Final" || level == "Snow_Final") Hunting();
+		foreach (GameObject go in built) go.SetActive(true);
+	}
+
+	/// <summary>A scene object, inactive until the level is activated.</summary>
+	public static GameObject Object(string name, string tag = "Untagged")
+	{
+		GameObject go = new GameObject(name) { tag = tag };
+		go.SetActive(false);
+		built.Add(go);
+		return go;
+	}
+
+	/// <summary>A script on a new scene object, with placeholders for what it references.</summary>
+	public static T Script<T>(string name, int arrayLength = 5) where T : MonoBehaviour
+	{
+		T script = Object(name).AddComponent<T>();
+		Engine.Placeholders(script, arrayLength);
+		return script;
+	}
+
+	/// <summary>Gives each object the component T, as its prefab would have it.</summary>
+	public static void With<T>(params GameObject[] objects) where T : Component
+	{
+		foreach (GameObject go in objects)
+			if (go.GetComponent<T>() == null) go.AddComponent<T>();
+	}
+
+	/// <summary>Puts a GUITexture on the screen at viewport (x, y) with a 100 x 60 pixel inset.</summary>
+	public static void Place(GUITexture texture, float x, float y)
+	{
+		texture.transform.position = new Vector3(x, y, 0);
+		texture.pixelInset = new Rect(0, 0, 100, 60);
+	}
+
+	/// <summary>A press and a release of the mouse at a screen point, a frame each.</summary>
+	public static void Click(Vector3 at)
+	{
+		Input.mousePosition = at;
+		Input.SetMouseButton(0, true);
+		Engine.Frame(0.05f);
+		Input.SetMouseButton(0, false);
+		Engine.Frame(0.05f);
+	}
+
+	public static void Click(GUITexture button)
+	{
+		Rect rect = button.GetScreenRect();
+		Click(new Vector3(rect.x + rect.width / 2, rect.y + rect.height / 2, 0));
+	}
+
+	/// <summary>The dino runs into the object, as the physics engine would report it.</summary>
+	public static void Hit(GameObject target)
+	{
+		DinoController.myScript.gameObject.SendMessage("OnCollisionEnter", new Collision(target));
+	}
+
+	static void Camera()
+	{
+		Object("Main Camera", "MainCamera").AddComponent<Camera>();
+	}
+
+	static void Menu()
+	{
+		MenuScript menu = Script<MenuScript>("Menu", 25);
+		menu.VideoBTNs = new GUITexture[6];
+		Engine.Placeholders(menu, 25);
+		With<GUITexture>(menu.Btn_Levels);
+		With<GUITexture>(menu.Btn_LevelsC);
+		With<AudioSource>(menu.Sound_Button);
+		With<GUIText>(menu.DinoUnLock_TexT[0].gameObject);
+		Place(menu.Btn_Play2, 0.8f, 0.05f);
+		Script<LevelScroll>("LevelScroll");
+		Script<LevelScroll2>("LevelScroll2");
+	}
+
+	static void Loading()
+	{
+		Loading_RS loading = Script<Loading_RS>("Loading");
+		typeof(Loading_RS).GetField("_ProgressBar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+			.SetValue(loading, Object("ProgressBar").AddComponent<LoadingProgressBar>());
+		Script<loadRotater>("LoadingText");
+	}
+
+	static void Hunting()
+	{
+		With<AudioSource>(Object("Sound_PlayArea"));
+		Script<languageSetup>("Language");
+
+		PlayArea playArea = Script<PlayArea>("PlayArea");
+		With<AudioSource>(playArea.Sound_TimeUp, playArea.Sound_LevelComp, playArea.Sound_LevelComp1, playArea.Sound_LevelComp2, playArea.Sound_LevelFail);
+		With<GUIText>(playArea.Text_Congo);
+		Place(playArea.Panel_Task, 0.4f, 0.4f);
+
+		GameTimerHandler timer = Script<GameTimerHandler>("Timer");
+		With<GUIText>(timer.gameObject);
+		timer.Obj = playArea.gameObject;
+
+		ForestTaskScript task = Script<ForestTaskScript>("MissionsTask");
+		playArea.MissionsTask = task.gameObject;
+		Script<TextForTargets>("TextForTargets");
+		Text_Up textUp = Script<Text_Up>("Text_Up");
+		With<GUIText>(textUp.MainText, textUp.MainText2);
+		textUp.MainText.SetActive(false);
+		textUp.MainText2.SetActive(false);
+
+		HelpPopUp help = Script<HelpPopUp>("HelpPopUp");
+		help._taskPanel = playArea.Panel_Task;
+		Script<GamePlayScript>("GamePlay").TaskObj = task.gameObject;
+		Script<KongHealthBar>("KongHealthBar");
+
+		GameObject dino = Object("Dino", "Dinos");
+		dino.AddComponent<Rigidbody>();
+		Engine.Placeholders(dino.AddComponent<DinoController>(), 5);
+		DinoController controller = dino.GetComponent<DinoController>();
+		With<Animation>(controller.MyDino);
+		With<AudioSource>(controller.Sound_FootStep);
+		foreach (GameObject model in controller.MyDino) model.SetActive(false);
+		Engine.Placeholders(dino.AddComponent<DinoCollider_F>(), 5);
+		dino.GetComponent<DinoCollider_F>().Text_ScoreInGame = playArea.Text_Score;
+
+		foreach (string animal in new[] { "Stag", "Zebra", "Sheep", "Bear", "Cow", "Tree" })
+		{
+			GameObject prey = Object(animal, animal);
+			prey.transform.position = new Vector3(5, 0, 5);
+			if (animal != "Tree") prey.AddComponent<Rigidbody>();
+		}
+	}
+}

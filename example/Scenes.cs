@@ -96,9 +96,18 @@ public static class Scenes
 		With<GUITexture>(menu.Btn_LevelsC);
 		With<AudioSource>(menu.Sound_Button);
 		With<GUIText>(menu.DinoUnLock_TexT[0].gameObject);
+		menu.Page_DinoPopUp.SetActive(false);
+		menu.DinoUnLock_String = new[] { "5000 coins", "10000 coins", "15000 coins", "20000 coins" };
 		Place(menu.Btn_Play2, 0.8f, 0.05f);
 		Script<LevelScroll>("LevelScroll");
 		Script<LevelScroll2>("LevelScroll2");
+		Script<GUIRatePopUP>("RatePopUp");
+		Script<Store_Integer>("Store");
+		Script<ShareButtons>("ShareButtons");
+		With<GUITexture>(Script<Btn_MGScript>("Btn_MG").gameObject);
+		Sound_RS sound = Script<Sound_RS>("Sound");
+		sound.Prefs_String = "Sounds";
+		sound.Sound_Btn = sound.gameObject.AddComponent<GUITexture>();
 	}
 
 	static void Loading()

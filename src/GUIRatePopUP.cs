@@ -106,6 +106,10 @@ public class GUIRatePopUP : MonoBehaviour {
 			Btn_Cancel.GetComponent<GUITexture>().color=new Color (0.5f,0.5f,0.5f,0.2f);
 			Is_Btn_Cancel=true;
 		}
+		if(Btn_Later.GetScreenRect().Contains(Pos))
+		{
+			Is_Btn_Later=true;
+		}
 	}
 	void ButtonEventUp(Vector3 Pos)
 	{

@@ -105,6 +105,10 @@ public class GUISharePopup : MonoBehaviour {
 			Btn_Cancel.GetComponent<GUITexture>().color=new Color (0.5f,0.5f,0.5f,0.2f);
 			Is_Btn_Cancel=true;
 		}
+		if(Btn_Later.GetScreenRect().Contains(Pos))
+		{
+			Is_Btn_Later=true;
+		}
 	}
 	void ButtonEventUp(Vector3 Pos)
 	{

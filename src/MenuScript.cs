@@ -203,7 +203,6 @@ public class MenuScript : MonoBehaviour
 		}
 
         UpdateCoins();
-        CheckingLevels();
 
         if(!PlayerPrefs.HasKey(MyGameprefs.UnLckDino2))
         {
@@ -238,6 +237,7 @@ public class MenuScript : MonoBehaviour
             PlayerPrefs.SetString(MyGameprefs.Is_TargetHelpNeed,"false");
         }
 			
+        CheckingLevels();
 			LevelCheck ();
 
 
@@ -747,6 +747,12 @@ public class MenuScript : MonoBehaviour
             iTween.PunchScale(Btn_Store.gameObject, iTween.Hash("x", -0.01, "y", -0.01));
             Sound_Button.GetComponent<AudioSource>().Play();
             Is_Btn_Store = true;
+        }
+        if (Btn_Gift.GetScreenRect().Contains(Pos))
+        {
+            iTween.PunchScale(Btn_Gift.gameObject, iTween.Hash("x", -0.01, "y", -0.01));
+            Sound_Button.GetComponent<AudioSource>().Play();
+            Is_Btn_Gift = true;
         }
 
         if (Btn_Home_Set.GetScreenRect().Contains(Pos))

@@ -149,8 +149,8 @@ namespace UnityEngine
 		internal bool awoken, started, onEnabled;
 		public bool useGUILayout { get; set; } = true;
 
-		public void Invoke(string methodName, float time) => Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, left = time, rate = -1 });
-		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, left = time, rate = repeatRate });
+		public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1);
+		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Time.time + time, rate = repeatRate });
 		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.target == (object)this);
 		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.target == (object)this && i.method == methodName);
 		public bool IsInvoking(string methodName) => Engine.invokes.Any(i => i.target == (object)this && i.method == methodName);
@@ -282,7 +282,7 @@ namespace UnityEngine
 	/// <summary>The host's handle on the stand-in engine: it runs frames and resets the world.</summary>
 	public static class Engine
 	{
-		internal class Invocation { public MonoBehaviour target; public string method; public float left, rate; }
+		internal class Invocation { public MonoBehaviour target; public string method; public float due, rate; }
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Invocation> invokes = new List<Invocation>();
@@ -318,8 +318,8 @@ namespace UnityEngine
 			{
 				if (!invokes.Contains(inv)) continue;
 				if (inv.target.destroyed) { invokes.Remove(inv); continue; }
-				if ((inv.left -= Time.deltaTime) > 0) continue;
-				if (inv.rate > 0) inv.left += inv.rate; else invokes.Remove(inv);
+				if (Time.time < inv.due - 1e-4f) continue;
+				if (inv.rate > 0) inv.due += inv.rate; else invokes.Remove(inv);
 				Call(inv.target, inv.method);
 			}
 			foreach (var op in loads.ToList()) op.Advance();

@@ -3,6 +3,7 @@
  * statics are set back as at a new start, and the levels are built by the start's Scenes.
  */
 using System;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -35,6 +36,24 @@ public abstract class Fresh
 
 	protected static void Set(Type type, string field, object value) =>
 		type.GetField(field, BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, value);
+
+	/// <summary>What the game writes to the console while the action runs.</summary>
+	protected static string Log(Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		try { action(); }
+		finally { Console.SetOut(console); }
+		return log.ToString();
+	}
+
+	/// <summary>Gives a GUITexture a 100 x 60 pixel size, so that it can be clicked where it stands.</summary>
+	protected static GUITexture Sized(GUITexture texture)
+	{
+		texture.pixelInset = new Rect(0, 0, 100, 60);
+		return texture;
+	}
 
 	/// <summary>Loads a level as the game would and lets its objects wake and start.</summary>
 	protected static void Load(string level)

@@ -1,6 +1,6 @@
 /*
  * The scene files' part, for the host: puts each level's objects in place when the engine stand-in
- * loads it (Menu, Loading, Desert_Final, Snow_Final). Each object is built inactive, its serialized
+ * loads it (Menu, Loading, Desert_Final, Snow_Final, City_Theme). Each object is built inactive, its serialized
  * references get blank placeholders, the references a level joins are set, and then the level is
  * activated, as a loaded scene is.
  */
@@ -26,6 +26,7 @@ public static class Scenes
 		if (level == "Menu") Menu();
 		else if (level == "Loading") Loading();
 		else if (level == "Desert_Final" || level == "Snow_Final") Hunting();
+		else if (level == "City_Theme") City();
 		foreach (GameObject go in built) go.SetActive(true);
 	}
 
@@ -120,12 +121,44 @@ public static class Scenes
 
 	static void Hunting()
 	{
+		PlayArea playArea = PlayLevel();
+		DinoCollider_F collider = Dino().AddComponent<DinoCollider_F>();
+		Engine.Placeholders(collider, 5);
+		collider.Text_ScoreInGame = playArea.Text_Score;
+		foreach (string animal in new[] { "Stag", "Zebra", "Sheep", "Bear", "Cow", "Tree" })
+		{
+			GameObject prey = Object(animal, animal);
+			prey.transform.position = new Vector3(5, 0, 5);
+			if (animal != "Tree") prey.AddComponent<Rigidbody>();
+		}
+	}
+
+	static void City()
+	{
+		PlayArea playArea = PlayLevel();
+		DinoCollider collider = Dino().AddComponent<DinoCollider>();
+		Engine.Placeholders(collider, 5);
+		With<AudioSource>(collider.Sound_Hits, collider.Sound_Car, collider.Sound_Human, collider.Sound_HumanSmash, collider.Sound_Finish);
+		collider.Text_ScoreInGame = playArea.Text_Score;
+		Script<DinoCollider_F>("HuntScore").Text_ScoreInGame = playArea.Text_Score;
+		foreach (string prop in new[] { "Hydrant", "ElectroPole", "StreetLight", "MailBox", "Vehicle", "People" })
+			With<Animator>(Object(prop, prop));
+		Script<CityTaskScript>("CityTask");
+	}
+
+	/// <summary>The play area, timer, missions, help and HUD that every level has.</summary>
+	static PlayArea PlayLevel()
+	{
 		With<AudioSource>(Object("Sound_PlayArea"));
 		Script<languageSetup>("Language");
 
 		PlayArea playArea = Script<PlayArea>("PlayArea");
 		With<AudioSource>(playArea.Sound_TimeUp, playArea.Sound_LevelComp, playArea.Sound_LevelComp1, playArea.Sound_LevelComp2, playArea.Sound_LevelFail);
 		With<GUIText>(playArea.Text_Congo);
+		foreach (GUITexture button in new[] { playArea.Btn_Retry_Lc, playArea.Btn_Home_Lc, playArea.Btn_Home_Lc2, playArea.Btn_Mg_LC, playArea.Btn_Retry_LF, playArea.Btn_Home_LF, playArea.Btn_Mg_LF })
+			With<Animator>(button.gameObject);
+		playArea.Savem_panel.SetActive(false);
+		playArea.FailPopUP.SetActive(false);
 		Place(playArea.Panel_Task, 0.4f, 0.4f);
 
 		GameTimerHandler timer = Script<GameTimerHandler>("Timer");
@@ -134,7 +167,7 @@ public static class Scenes
 
 		ForestTaskScript task = Script<ForestTaskScript>("MissionsTask");
 		playArea.MissionsTask = task.gameObject;
-		Script<TextForTargets>("TextForTargets");
+		Script<TextForTargets>("TextForTargets", 10);
 		Text_Up textUp = Script<Text_Up>("Text_Up");
 		With<GUIText>(textUp.MainText, textUp.MainText2);
 		textUp.MainText.SetActive(false);
@@ -144,22 +177,19 @@ public static class Scenes
 		help._taskPanel = playArea.Panel_Task;
 		Script<GamePlayScript>("GamePlay").TaskObj = task.gameObject;
 		Script<KongHealthBar>("KongHealthBar");
+		return playArea;
+	}
 
+	/// <summary>The player's dino, with its five models.</summary>
+	static GameObject Dino()
+	{
 		GameObject dino = Object("Dino", "Dinos");
 		dino.AddComponent<Rigidbody>();
-		Engine.Placeholders(dino.AddComponent<DinoController>(), 5);
-		DinoController controller = dino.GetComponent<DinoController>();
+		DinoController controller = dino.AddComponent<DinoController>();
+		Engine.Placeholders(controller, 5);
 		With<Animation>(controller.MyDino);
 		With<AudioSource>(controller.Sound_FootStep);
 		foreach (GameObject model in controller.MyDino) model.SetActive(false);
-		Engine.Placeholders(dino.AddComponent<DinoCollider_F>(), 5);
-		dino.GetComponent<DinoCollider_F>().Text_ScoreInGame = playArea.Text_Score;
-
-		foreach (string animal in new[] { "Stag", "Zebra", "Sheep", "Bear", "Cow", "Tree" })
-		{
-			GameObject prey = Object(animal, animal);
-			prey.transform.position = new Vector3(5, 0, 5);
-			if (animal != "Tree") prey.AddComponent<Rigidbody>();
-		}
+		return dino;
 	}
 }

@@ -69,6 +69,7 @@ public class DinoCollider_F : MonoBehaviour {
         if (Obj.gameObject.tag == "Stag")
         {
             ScoreInGame = ScoreInGame + 50;
+            Text_ScoreInGame.text = ScoreInGame.ToString();
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 50, Obj.transform.position);
             Count_Stag++;
             Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -77,7 +78,6 @@ public class DinoCollider_F : MonoBehaviour {
             {
                 ForestTaskScript.myScript.TargetCountDone++;
                 TextForTargets.myScript.LoadText1(Count_Stag + "/" + ForestTaskScript.myScript.Count_Stag);
-                Text_ScoreInGame.text = ScoreInGame.ToString();
                 TargetCheck();
             }
             BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -90,6 +90,7 @@ public class DinoCollider_F : MonoBehaviour {
         if (Obj.gameObject.tag == "Zebra")
         {
             ScoreInGame = ScoreInGame + 100;
+            Text_ScoreInGame.text = ScoreInGame.ToString();
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Zebra++;
             Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -98,7 +99,6 @@ public class DinoCollider_F : MonoBehaviour {
             {
                 ForestTaskScript.myScript.TargetCountDone++;
                 TextForTargets.myScript.LoadText2(Count_Zebra + "/" + ForestTaskScript.myScript.Count_Zebra);
-                Text_ScoreInGame.text = ScoreInGame.ToString();
                 TargetCheck();
             }
             BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -111,6 +111,7 @@ public class DinoCollider_F : MonoBehaviour {
         if (Obj.gameObject.tag == "Sheep")
         {
             ScoreInGame = ScoreInGame + 100;
+            Text_ScoreInGame.text = ScoreInGame.ToString();
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Sheep++;
             Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -120,7 +121,6 @@ public class DinoCollider_F : MonoBehaviour {
             {
                 ForestTaskScript.myScript.TargetCountDone++;
                 TextForTargets.myScript.LoadText4(Count_Sheep + "/" + ForestTaskScript.myScript.Count_Sheep);
-                Text_ScoreInGame.text = ScoreInGame.ToString();
                 TargetCheck();
             }
             BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -135,6 +135,7 @@ public class DinoCollider_F : MonoBehaviour {
             if ( Obj.gameObject.GetComponent<Rigidbody>() == null)
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Prasaaurolophs++;
 
@@ -142,7 +143,6 @@ public class DinoCollider_F : MonoBehaviour {
                 {
                     ForestTaskScript.myScript.TargetCountDone++;
                     TextForTargets.myScript.LoadText5(Count_Prasaaurolophs + "/" + ForestTaskScript.myScript.Count_Prasaaurolophs);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -155,6 +155,7 @@ public class DinoCollider_F : MonoBehaviour {
             else
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Prasaaurolophs++;
                 Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -167,7 +168,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -185,6 +185,7 @@ public class DinoCollider_F : MonoBehaviour {
             if (Obj.gameObject.GetComponent<Rigidbody>() == null)
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Ankylosaurus++;
 
@@ -196,7 +197,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -209,6 +209,7 @@ public class DinoCollider_F : MonoBehaviour {
             else
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Ankylosaurus++;
                 Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -221,7 +222,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -239,6 +239,7 @@ public class DinoCollider_F : MonoBehaviour {
             if (Obj.gameObject.GetComponent<Rigidbody>() == null)
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Stegosaurus++;
 
@@ -250,7 +251,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -263,6 +263,7 @@ public class DinoCollider_F : MonoBehaviour {
             else
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Stegosaurus++;
                 Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -275,7 +276,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -294,6 +294,7 @@ public class DinoCollider_F : MonoBehaviour {
             if (Obj.gameObject.GetComponent<Rigidbody>() == null)
             {
                 ScoreInGame = ScoreInGame + 500;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 500, Obj.transform.position);
                 Count_Apatosaurus++;
 
@@ -305,7 +306,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -318,6 +318,7 @@ public class DinoCollider_F : MonoBehaviour {
             else
             {
                 ScoreInGame = ScoreInGame + 100;
+                Text_ScoreInGame.text = ScoreInGame.ToString();
                 Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
                 Count_Apatosaurus++;
                 Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -330,7 +331,6 @@ public class DinoCollider_F : MonoBehaviour {
                     BloodClone.transform.parent = Obj.gameObject.transform;
                     BloodClone.transform.localPosition = Vector3.zero;
                     BloodClone.gameObject.SetActive(true);
-                    Text_ScoreInGame.text = ScoreInGame.ToString();
                     TargetCheck();
                 }
                 BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -346,6 +346,7 @@ public class DinoCollider_F : MonoBehaviour {
         if (Obj.gameObject.tag == "Bear")
         {
             ScoreInGame = ScoreInGame + 100;
+            Text_ScoreInGame.text = ScoreInGame.ToString();
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Bear++;
             Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -359,7 +360,6 @@ public class DinoCollider_F : MonoBehaviour {
                 BloodClone.transform.parent = Obj.gameObject.transform;
                 BloodClone.transform.localPosition = Vector3.zero;
                 BloodClone.gameObject.SetActive(true);
-                Text_ScoreInGame.text = ScoreInGame.ToString();
                 TargetCheck();
             }
             BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
@@ -372,6 +372,7 @@ public class DinoCollider_F : MonoBehaviour {
         if (Obj.gameObject.tag == "Cow")
         {
             ScoreInGame = ScoreInGame + 100;
+            Text_ScoreInGame.text = ScoreInGame.ToString();
             Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
             Count_Cow++;
             Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
@@ -385,7 +386,6 @@ public class DinoCollider_F : MonoBehaviour {
                 BloodClone.transform.parent = Obj.gameObject.transform;
                 BloodClone.transform.localPosition = Vector3.zero;
                 BloodClone.gameObject.SetActive(true);
-                Text_ScoreInGame.text = ScoreInGame.ToString();
                 TargetCheck();
             }
             BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;

@@ -169,7 +169,7 @@ public static class Scenes
 		playArea.MissionsTask = task.gameObject;
 		Script<TextForTargets>("TextForTargets", 10);
 		Text_Up textUp = Script<Text_Up>("Text_Up");
-		With<GUIText>(textUp.MainText, textUp.MainText2);
+		With<GUIText>(textUp.MainText, textUp.MainText2, textUp.gameObject);
 		textUp.MainText.SetActive(false);
 		textUp.MainText2.SetActive(false);
 

@@ -135,7 +135,7 @@ public class DinoController : MonoBehaviour
 		
 		if (CrossPlatformInput.GetButtonDown("Jump" )) {
 			
-			Is_Jump = true;
+			JumpFromButton();
 			
 		}
 		

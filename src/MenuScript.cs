@@ -2014,6 +2014,7 @@ public class MenuScript : MonoBehaviour
     }
     void ActiveScroll2()
     {
+        LevelScroll2.myScript.Is_LevelSel2 = true;
     }
 
 

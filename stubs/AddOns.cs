@@ -11,7 +11,14 @@ public static class CrossPlatformInput
 {
 	static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 	static readonly HashSet<string> buttonsDown = new HashSet<string>();
-	public static float GetAxis(string name) => axes.TryGetValue(name, out float v) ? v : 0;
+	/// <summary>The virtual axis the host set, else the arrow keys, as the add-on reads the keyboard on a desktop.</summary>
+	public static float GetAxis(string name)
+	{
+		if (axes.TryGetValue(name, out float v) && v != 0) return v;
+		if (name == "Vertical") return Input.GetKey(KeyCode.UpArrow) ? 1 : Input.GetKey(KeyCode.DownArrow) ? -1 : 0;
+		if (name == "Horizontal") return Input.GetKey(KeyCode.RightArrow) ? 1 : Input.GetKey(KeyCode.LeftArrow) ? -1 : 0;
+		return 0;
+	}
 	public static bool GetButtonDown(string name) => buttonsDown.Contains(name);
 	/// <summary>For the host: the value of a virtual axis (a touch stick).</summary>
 	public static void SetAxis(string name, float value) => axes[name] = value;

@@ -750,8 +750,6 @@ public class MenuScript : MonoBehaviour
         }
         if (Btn_Gift.GetScreenRect().Contains(Pos))
         {
-            iTween.PunchScale(Btn_Gift.gameObject, iTween.Hash("x", -0.01, "y", -0.01));
-            Sound_Button.GetComponent<AudioSource>().Play();
             Is_Btn_Gift = true;
         }
 

@@ -90,12 +90,10 @@ namespace UnityEngine
 
 		public T GetComponent<T>() => components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault();
 		public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
-		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => transform.SelfAndDescendants()
 			.Where(t => includeInactive || t.gameObject.activeInHierarchy)
 			.SelectMany(t => t.gameObject.components.Where(c => !c.destroyed).OfType<T>()).ToArray();
 		public Component[] GetComponentsInChildren(Type type) => GetComponentsInChildren<Component>().Where(type.IsInstanceOfType).ToArray();
-		public bool CompareTag(string t) => tag == t;
 
 		public void SendMessage(string methodName, object value = null)
 		{
@@ -105,7 +103,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => !o.destroyed && o.activeInHierarchy && o.name == name);
 		public static GameObject FindWithTag(string tag) => Engine.objects.FirstOrDefault(o => !o.destroyed && o.activeInHierarchy && o.tag == tag);
-		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
 	}
 
 	public class Component : Object
@@ -117,10 +114,8 @@ namespace UnityEngine
 		public string tag { get => gameObjectValue.tag; set => gameObjectValue.tag = value; }
 		public T GetComponent<T>() => gameObjectValue.GetComponent<T>();
 		public Component GetComponent(Type type) => gameObjectValue.GetComponent(type);
-		public T GetComponentInChildren<T>() => gameObjectValue.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObjectValue.GetComponentsInChildren<T>(includeInactive);
 		public Component[] GetComponentsInChildren(Type type) => gameObjectValue.GetComponentsInChildren(type);
-		public bool CompareTag(string t) => gameObjectValue.tag == t;
 		public void SendMessage(string methodName, object value = null) => gameObjectValue.SendMessage(methodName, value);
 		public Rigidbody rigidbody => GetComponent<Rigidbody>();
 	}
@@ -187,7 +182,6 @@ namespace UnityEngine
 		public Transform root => parentValue == null ? this : parentValue.root;
 		public int childCount => children.Count;
 		public Transform GetChild(int index) => children[index];
-		public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 		internal IEnumerable<Transform> SelfAndDescendants() => new[] { this }.Concat(children.ToList().SelectMany(c => c.SelfAndDescendants()));
 
@@ -492,7 +486,7 @@ namespace UnityEngine
 			GameObject copy = CloneTree(source, null, map);
 			foreach (var pair in map.ToList())
 				if (pair.Key is Component && !(pair.Key is Transform)) Remap((Component)pair.Value, map);
-			ActiveChangedOnCreate(copy);
+			if (copy.activeInHierarchy) ActiveChanged(copy, true);
 			return map[original];
 		}
 
@@ -525,7 +519,7 @@ namespace UnityEngine
 					if (f.Name == nameof(Component.gameObjectValue) || f.FieldType.IsValueType) continue;
 					object v = f.GetValue(c);
 					if (v is Object o && map.TryGetValue(o, out Object m)) f.SetValue(c, m);
-					else if (v is Array a && !(v is string))
+					else if (v is Array a)
 					{
 						var copy = (Array)a.Clone();
 						for (int i = 0; i < copy.Length; i++)
@@ -533,11 +527,6 @@ namespace UnityEngine
 						f.SetValue(c, copy);
 					}
 				}
-		}
-
-		static void ActiveChangedOnCreate(GameObject copy)
-		{
-			if (copy.activeInHierarchy) ActiveChanged(copy, true);
 		}
 	}
 }

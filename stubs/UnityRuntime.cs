@@ -18,7 +18,7 @@ namespace UnityEngine
 		internal static void Reset() { deltaTime = time = 0; timeScale = 1; frameCount = 0; }
 	}
 
-	public enum KeyCode { None, Space, Escape, UpArrow, DownArrow, LeftArrow, RightArrow, Return }
+	public enum KeyCode { Space, Escape, UpArrow, DownArrow, LeftArrow, RightArrow }
 
 	public static class Input
 	{
@@ -39,7 +39,6 @@ namespace UnityEngine
 			if (down && keys.Add(key)) keysDown.Add(key);
 			if (!down) keys.Remove(key);
 		}
-		public static bool GetMouseButton(int button) => buttons.Contains(button);
 		public static bool GetMouseButtonDown(int button) => buttonsDown.Contains(button);
 		public static bool GetMouseButtonUp(int button) => buttonsUp.Contains(button);
 		public static bool GetKey(KeyCode key) => keys.Contains(key);
@@ -99,14 +98,11 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
 		public static void SetInt(string key, int value) => prefs[key] = value;
-		public static void SetFloat(string key, float value) => prefs[key] = value;
 		public static void SetString(string key, string value) => prefs[key] = value;
 		public static int GetInt(string key, int defaultValue = 0) => prefs.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
-		public static float GetFloat(string key, float defaultValue = 0) => prefs.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => prefs.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
 		public static bool HasKey(string key) => prefs.ContainsKey(key);
 		public static void DeleteAll() => prefs.Clear();
-		public static void Save() { }
 	}
 
 	public static class Resources
@@ -122,7 +118,6 @@ namespace UnityEngine
 
 	public class TextAsset : Object { public string text; }
 	public class Texture : Object { public int width = 64, height = 64; }
-	public class Texture2D : Texture { }
 	public class Sprite : Object { }
 	public class AudioClip : Object { }
 	public class Material : Object { public Color color = Color.white; }
@@ -136,7 +131,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000;
+		public float fieldOfView = 60, nearClipPlane = 0.3f;
 		public float[] layerCullDistances = new float[32];
 		/// <summary>The part of the screen the camera draws to, in viewport units.</summary>
 		public Rect rect = new Rect(0, 0, 1, 1);
@@ -174,11 +169,9 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public float mass = 1;
-		public bool isKinematic, useGravity = true;
-		public Vector3 velocity;
 		/// <summary>What AddForce was given, in order.</summary>
 		public readonly List<Vector3> forces = new List<Vector3>();
-		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) { forces.Add(force); if (mode == ForceMode.Impulse) velocity += force / mass; }
+		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => forces.Add(force);
 	}
 
 	public class Collision
@@ -188,7 +181,6 @@ namespace UnityEngine
 		public GameObject gameObject => other;
 		public Transform transform => other.transform;
 		public Rigidbody rigidbody => other.GetComponent<Rigidbody>();
-		public Collider collider => other.GetComponent<Collider>();
 	}
 
 	public class GUIElement : Behaviour { }
@@ -213,19 +205,15 @@ namespace UnityEngine
 		public Color color = Color.white;
 		public Material material = new Material();
 	}
-	public class TextMesh : Component { public string text = ""; public Color color = Color.white; }
-	public class Renderer : Component { public Material material = new Material(); public bool enabled = true; }
-	public class SpriteRenderer : Renderer { public Sprite sprite; }
+	public class TextMesh : Component { public string text = ""; }
+	public class SpriteRenderer : Component { public Sprite sprite; }
 
 	public class AudioListener : Behaviour { public static float volume = 1; }
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
-		public float volume = 1;
-		public bool loop, mute;
+		public bool loop;
 		public bool isPlaying { get; private set; }
 		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
 		public void PlayOneShot(AudioClip clip) { }
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 	}
@@ -235,11 +223,9 @@ namespace UnityEngine
 		/// <summary>The clip last asked for.</summary>
 		public string playing = "";
 		public bool Play(string animation) { playing = animation; return true; }
-		public bool Play() => true;
 		public void CrossFade(string animation, float fadeLength = 0.3f) => playing = animation;
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public AnimationState this[string name] => states.TryGetValue(name, out var s) ? s : states[name] = new AnimationState();
-		public void Stop() => playing = "";
 	}
 	public class AnimationState { public float speed = 1; }
 	public class Animator : Behaviour
@@ -270,7 +256,6 @@ namespace UnityEngine.SceneManagement
 		/// <summary>Raised after a level switch so that the host can put the level's objects in place.</summary>
 		public static Action<Scene, LoadSceneMode> sceneLoaded;
 		public static Scene GetActiveScene() => new Scene { name = Application.loadedLevelName };
-		public static void LoadScene(string name) => Application.LoadLevel(name);
 	}
 }
 

@@ -65,6 +65,7 @@ public class MotionTests : Fresh
 		PlayerPrefs.SetInt("HelpShown", 1);
 		Load("Desert_Final");
 		DinoController dino = DinoController.myScript;
+		Assert.True(dino.MyDino[0].activeSelf);
 		Rigidbody body = dino.GetComponent<Rigidbody>();
 		Hold(KeyCode.Space, 0.05f);
 		Assert.Equal(new[] { new Vector3(0, 3000, 0) }, body.forces);
@@ -330,7 +331,7 @@ public class MotionTests : Fresh
 			go.SetActive(false);
 			GUITexture texture = go.AddComponent<GUITexture>();
 			texture.pixelInset = inset;
-			texture.texture = new Texture2D();
+			texture.texture = new Texture();
 			go.AddComponent<GUISizeHandler>();
 			go.SetActive(true);
 			return texture;
@@ -339,7 +340,7 @@ public class MotionTests : Fresh
 		Assert.Equal(new Rect(0, 0, 384, 150), Texture("UIBTN", new Rect(0, 0, 256, 100)).pixelInset);
 		Assert.Equal(new Rect(0, 0, 96, 86.4f), Texture("Untagged", new Rect()).pixelInset);
 
-		GUIFixerArray array = Make<GUIFixerArray>("Array", 1, a => { a.MyGUITextures[0].texture = new Texture2D { width = 256, height = 128 }; a.FullScreenTex[0].transform.position = new Vector3(0.5f, 0.5f, 3); });
+		GUIFixerArray array = Make<GUIFixerArray>("Array", 1, a => { a.MyGUITextures[0].texture = new Texture { width = 256, height = 128 }; a.FullScreenTex[0].transform.position = new Vector3(0.5f, 0.5f, 3); });
 		GameObject parent = new GameObject("GUI");
 		GUITexture plain = new GameObject("Plain").AddComponent<GUITexture>();
 		GUITexture button = new GameObject("Button") { tag = "UIBTN" }.AddComponent<GUITexture>();

@@ -30,7 +30,7 @@ namespace UnityEngine
 		public static void Destroy(Object obj, float t = 0)
 		{
 			if (IsNull(obj)) return;
-			if (t > 0) Engine.delayedDestroys.Add((obj, t));
+			if (t > 0) Engine.delayedDestroys.Add((obj, Time.time + t));
 			else Engine.DestroyNow(obj);
 		}
 		public static void DontDestroyOnLoad(Object target)
@@ -281,7 +281,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Invocation> invokes = new List<Invocation>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		internal static readonly List<(Object obj, float left)> delayedDestroys = new List<(Object, float)>();
+		internal static readonly List<(Object obj, float due)> delayedDestroys = new List<(Object, float)>();
 		internal static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
 		internal static string pendingLevel;
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -305,8 +305,8 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			Time.frameCount++;
 			var live = Behaviours();
-			foreach (var mb in live.Where(m => !m.started).ToList())
-				if (Runs(mb) && !mb.started) { mb.started = true; Call(mb, "Start"); }
+			foreach (var mb in live)
+				if (!mb.started && Runs(mb)) { mb.started = true; Call(mb, "Start"); }
 			foreach (var mb in live) if (Runs(mb) && mb.started) Call(mb, "Update");
 			foreach (var inv in invokes.ToList())
 			{
@@ -325,14 +325,8 @@ namespace UnityEngine
 				if (co.done) coroutines.Remove(co);
 			}
 			foreach (var mb in Behaviours()) if (Runs(mb) && mb.started) Call(mb, "LateUpdate");
-			for (int i = delayedDestroys.Count - 1; i >= 0; i--)
-			{
-				var (obj, left) = delayedDestroys[i];
-				left -= Time.deltaTime;
-				if (left > 0) { delayedDestroys[i] = (obj, left); continue; }
-				delayedDestroys.RemoveAt(i);
-				Object.Destroy(obj);
-			}
+			foreach (var (obj, due) in delayedDestroys.ToList())
+				if (Time.time >= due - 1e-4f) { delayedDestroys.Remove((obj, due)); Object.Destroy(obj); }
 			Input.EndFrame();
 			if (pendingLevel != null) SwitchLevel();
 		}

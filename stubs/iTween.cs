@@ -75,7 +75,7 @@ public class iTween : MonoBehaviour
 	void Begin()
 	{
 		running = true;
-		foreach (var other in GetComponents().Where(o => o != this && o.running && o.kind == kind)) Destroy(other);
+		foreach (var other in Tweens().Where(o => o != this && o.running && o.kind == kind)) Destroy(other);
 		if (kind == "move" && args.ContainsKey("path"))
 		{
 			path = args["path"] is Transform[] points ? points.Select(p => p.position).ToArray() : (Vector3[])args["path"];
@@ -94,7 +94,7 @@ public class iTween : MonoBehaviour
 		else fromAlpha = Alpha();
 	}
 
-	iTween[] GetComponents() => gameObject.components.OfType<iTween>().Where(c => !c.destroyed).ToArray();
+	iTween[] Tweens() => gameObject.components.OfType<iTween>().Where(c => !c.destroyed).ToArray();
 
 	float Alpha()
 	{

@@ -1,10 +1,9 @@
 /*
  * The scene files' part, for the host: puts each level's objects in place when the engine stand-in
- * loads it (Menu, Loading, Desert_Final, Snow_Final, City_Theme). Each object is built inactive, its serialized
- * references get blank placeholders, the references a level joins are set, and then the level is
- * activated, as a loaded scene is.
+ * loads it (Menu, Loading, Desert_Final, Snow_Final, City_Theme). Each object is built inactive,
+ * its serialized references get blank placeholders, the references a level joins are set, and
+ * then the level is activated, as a loaded scene is.
  */
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;

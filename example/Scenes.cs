@@ -166,6 +166,7 @@ public static class Scenes
 
 		ForestTaskScript task = Script<ForestTaskScript>("MissionsTask");
 		playArea.MissionsTask = task.gameObject;
+		task.PanelTask = playArea.Panel_Task;
 		Script<TextForTargets>("TextForTargets", 10);
 		Text_Up textUp = Script<Text_Up>("Text_Up");
 		With<GUIText>(textUp.MainText, textUp.MainText2, textUp.gameObject);

@@ -136,7 +136,6 @@ public class GameTimerHandler : MonoBehaviour {
 					PlayerPrefs.SetInt(MyGameprefs.LevelScore,DinoCollider_F.myScript.ScoreInGame);
 					PlayerPrefs.SetInt (MyGameprefs.TotalScore, PlayerPrefs.GetInt (MyGameprefs.LevelScore) + PlayerPrefs.GetInt (MyGameprefs.TotalScore));
 					PlayArea.mYScript.Text_Total_Lc.text = PlayerPrefs.GetInt (MyGameprefs.TotalScore).ToString ();
-					Obj.GetComponent<PlayArea>().LevelCompleteIn();
 					Is_Temp1 = true;
 				}
 			}
@@ -174,7 +173,6 @@ public class GameTimerHandler : MonoBehaviour {
 					PlayerPrefs.SetInt(MyGameprefs.LevelScore,DinoCollider_F.myScript.ScoreInGame);
 					PlayerPrefs.SetInt (MyGameprefs.TotalScore, PlayerPrefs.GetInt (MyGameprefs.LevelScore) + PlayerPrefs.GetInt (MyGameprefs.TotalScore));
 					PlayArea.mYScript.Text_Total_Lc.text = PlayerPrefs.GetInt (MyGameprefs.TotalScore).ToString ();
-					Obj.GetComponent<PlayArea>().LevelCompleteIn();
 					Is_Temp1 = true;
 				}
 			}

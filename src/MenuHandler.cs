@@ -448,10 +448,18 @@ public class MenuHandler : MonoBehaviour
 	}
 	void TweenSettings()
 	{
+		iTween.MoveTo(HomeSet.gameObject,iTween.Hash("x",HomeSetPos.x,"y",HomeSetPos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+		iTween.MoveTo(SoundSet.gameObject,iTween.Hash("x",SoundSetPos.x,"y",SoundSetPos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+		iTween.MoveTo(MGamesSet.gameObject,iTween.Hash("x",MGamesSetPos.x,"y",MGamesSetPos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+		iTween.MoveTo(LogoSet.gameObject,iTween.Hash("x",LogoSetPos.x,"y",LogoSetPos.y,"time",1.9,"delay",0.1,"easetype","spring"));
 	}
 
 	void DeTweenSettings()
 	{
+		iTween.MoveTo(HomeSet.gameObject,iTween.Hash("x",HomeSetPrePos.x,"y",HomeSetPrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+		iTween.MoveTo(SoundSet.gameObject,iTween.Hash("x",SoundSetPrePos.x,"y",SoundSetPrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+		iTween.MoveTo(MGamesSet.gameObject,iTween.Hash("x",MGamesSetPrePos.x,"y",MGamesSetPrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+		iTween.MoveTo(LogoSet.gameObject,iTween.Hash("x",LogoSetPrePos.x,"y",LogoSetPrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
 	}
 
 	void TweenStore()

@@ -2125,6 +2125,8 @@ public class MenuScript : MonoBehaviour
         delay += 0.3f;
         Invoke("DSBtnsAnimIn", .5f);
         _lockSymbol.GetComponent<GUITexture>().enabled = false;
+        Btn_Play2.GetComponent<GUITexture>().enabled = true;
+        CheckDinoLocks();
     }
     void DinoUnlockPopUp()
     {

@@ -16,5 +16,6 @@ public class TestingAd : MonoBehaviour {
 	}
     void CallAd()
     {
+        AdsManager.Instance.SetStatus(ReachedPage.InGame,0);
     }
 }

@@ -188,7 +188,8 @@ public class LevelTests : Fresh
 		Assert.Equal(Score, PlayerPrefs.GetInt(MyGameprefs.LevelScore));
 		Assert.Equal(100 + Score, PlayerPrefs.GetInt(MyGameprefs.TotalScore));
 		Assert.False(PlayArea.mYScript.TimePanel.enabled);
-		Engine.Run(3);
+		string log = Log(() => Engine.Run(3));
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(log, "Ads: reached LevelComplete"));
 		Assert.Equal(100 + Score, PlayerPrefs.GetInt(MyGameprefs.TotalScore));
 		Assert.Equal(Score.ToString(), PlayArea.mYScript.Text_Score_Lc.text);
 		Assert.Equal((100 + Score).ToString(), PlayArea.mYScript.Text_Total_Lc.text);
@@ -373,6 +374,8 @@ public class LevelTests : Fresh
 		Engine.Run(1.1f);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0.5f, play.PausePanel.color.a, 2);
+		Tap();
+		Assert.Equal(0, Time.timeScale);
 
 		Scenes.Click(play.Btn_Resume);
 		Assert.Equal(1, Time.timeScale);

@@ -106,12 +106,10 @@ public class LoadingTests : Fresh
 	}
 
 	[Fact]
-	public void TestingAdCallsItsAdFiveSecondsAfterStart()
+	public void TestingAdAsksForAnAdFiveSecondsAfterStart()
 	{
-		TestingAd ad = new GameObject("Ad").AddComponent<TestingAd>();
-		Engine.Run(4.9f);
-		Assert.True(ad.IsInvoking("CallAd"));
-		Engine.Run(0.2f);
-		Assert.False(ad.IsInvoking("CallAd"));
+		new GameObject("Ad").AddComponent<TestingAd>();
+		Assert.DoesNotContain("Ads: reached InGame", Log(() => Engine.Run(4.9f)));
+		Assert.Contains("Ads: reached InGame", Log(() => Engine.Run(0.2f)));
 	}
 }

@@ -10,7 +10,6 @@ public class MenuHandlerTests : Fresh
 		PlayerPrefs.SetString("ComeFrom", comeFrom);
 		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 		handler = Scenes.Script<MenuHandler>("MenuHandler");
-		handler.HomeSet.transform.position = new Vector3(0.5f, 0.6f, 0);
 		handler.CamPosSet.position = new Vector3(0, 0, 10);
 		handler.CamPosStore.position = new Vector3(10, 0, 0);
 		handler.gameObject.SetActive(true);
@@ -64,9 +63,11 @@ public class MenuHandlerTests : Fresh
 		Click(handler.Settings);
 		Engine.Run(6);
 		Assert.Equal(new Vector3(0, 0, 10), handler.MyCamera.transform.position, new Near());
+		Assert.Equal(new Vector3(0.1f, 0.058f, 0), handler.SoundSet.transform.position);
 		Click(handler.HomeSet);
 		Engine.Run(6);
 		Assert.Equal(Vector3.zero, handler.MyCamera.transform.position, new Near());
+		Assert.Equal(Vector3.zero, handler.HomeSet.transform.position);
 
 		Click(handler.Store);
 		Engine.Run(3);

@@ -256,6 +256,21 @@ public class MenuTests : Fresh
 	}
 
 	[Fact]
+	public void PlayStartsTheFirstDinoAfterLeavingOnALockedOne()
+	{
+		menu.LevelForest1();
+		Engine.Run(1.5f);
+		Sized(menu.Btn_Next);
+		for (int i = 0; i < 4; i++) Scenes.Click(menu.Btn_Next);
+		Assert.False(menu.Btn_Play2.enabled);
+		menu.Back_dino();
+		menu.LevelForest1();
+		Assert.Equal("", menu.DinoUnLock_TexT[0].text);
+		Scenes.Click(menu.Btn_Play2);
+		Assert.Equal("Loading", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void EveryThirdDinoSelectionOpensThePopUpThatYesAndNoClose()
 	{
 		Place(menu.Btn_Yes, 0.3f);

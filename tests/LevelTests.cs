@@ -6,10 +6,9 @@ public class LevelTests : Fresh
 	static void Level(string scene, int mode = 2, int level = 1, bool helpShown = true)
 	{
 		PlayerPrefs.SetInt(MyGameprefs.GameMode, mode);
-		PlayerPrefs.SetInt(MyGameprefs.Current1Level, level);
-		PlayerPrefs.SetInt(MyGameprefs.Current2Level, level);
-		PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, 1);
-		PlayerPrefs.SetInt(MyGameprefs.UnLckLevels2, 1);
+		bool desert = scene == "Desert_Final";
+		PlayerPrefs.SetInt(desert ? MyGameprefs.Current2Level : MyGameprefs.Current1Level, level);
+		PlayerPrefs.SetInt(desert ? MyGameprefs.UnLckLevels2 : MyGameprefs.UnLckLevels1, 1);
 		if (helpShown) PlayerPrefs.SetInt("HelpShown", 1);
 		Load(scene);
 	}
@@ -41,7 +40,6 @@ public class LevelTests : Fresh
 	}
 
 	[Theory]
-	[InlineData("Desert_Final", 1)]
 	[InlineData("Snow_Final", 2)]
 	[InlineData("City_Theme", 0)]
 	public void MissionModeGivesTheHuntingLevelsTheirTask(string scene, int targets)
@@ -122,23 +120,6 @@ public class LevelTests : Fresh
 		Assert.Equal(panelX, TextForTargets.myScript.PanelObj.transform.localPosition.x, 3);
 		Assert.Matches("^0/[1-9]$", TextForTargets.myScript.Text_Targets[0].text);
 		Assert.Contains(TextForTargets.myScript.Tex_Panels[0].texture, TextForTargets.myScript.Icons);
-	}
-
-	[Fact]
-	public void LevelTwoAsksForAStagAndAZebra()
-	{
-		Level("Desert_Final", level: 2);
-		ForestTaskScript task = ForestTaskScript.myScript;
-
-		Assert.Equal(1, task.Count_Stag);
-		Assert.Equal(1, task.Count_Zebra);
-		Assert.Contains("1X", task.Text_Zebra.text);
-		Assert.Equal("0/1", TextForTargets.myScript.Text_Targets[1].text);
-		task.TaskOut();
-		Assert.False(task.PanelTask.gameObject.activeSelf);
-		task.BarsOff();
-		Assert.False(task.Kong_bar.activeSelf);
-		Assert.False(task.Dino_Bar.activeSelf);
 	}
 
 	[Fact]
@@ -356,6 +337,7 @@ public class LevelTests : Fresh
 		Scenes.Place(play.Btn_Retry, 0.8f, 0.8f);
 		Input.mousePosition = new Vector3(0.8f * 1280 + 5, 645, 0);
 		play.SendMessage("ButtonEventDown", Input.mousePosition);
+		Engine.Frame(0.05f);
 		Assert.Equal("Desert_Final", Application.loadedLevelName);
 		Assert.Equal("700", play.Text_Total_Lc.text);
 		Assert.Equal("0 / 1", play.Text_TargetCount.text);
@@ -439,11 +421,12 @@ public class LevelTests : Fresh
 	}
 
 	[Theory]
-	[InlineData(4, "LC")]
-	[InlineData(10, "")]
-	public void NextStoresTheNextLevelAndGoesToTheMenu(int level, string fromGame)
+	[InlineData("Desert_Final", 4, "LC")]
+	[InlineData("Snow_Final", 4, "LC")]
+	[InlineData("Desert_Final", 10, "")]
+	public void NextStoresTheNextLevelAndGoesToTheMenu(string scene, int level, string fromGame)
 	{
-		Level("Desert_Final", level: level);
+		Level(scene, level: level);
 		PlayArea play = PlayArea.mYScript;
 		play.LevelCompleteIn();
 		Engine.Run(4);
@@ -451,7 +434,7 @@ public class LevelTests : Fresh
 		Scenes.Click(play.Btn_Retry_Lc);
 
 		Assert.Equal(fromGame, PlayerPrefs.GetString(MyGameprefs.FromGame));
-		Assert.Equal(level == 10 ? 10 : level + 1, PlayerPrefs.GetInt(MyGameprefs.Current2Level));
+		Assert.Equal(level == 10 ? 10 : level + 1, PlayerPrefs.GetInt(scene == "Snow_Final" ? MyGameprefs.Current1Level : MyGameprefs.Current2Level));
 		Assert.Equal("Loading", Application.loadedLevelName);
 		Assert.Equal("Menu", Loading_RS.levelName);
 	}

@@ -42,7 +42,7 @@ public class LocalizationTests : Fresh
 	}
 
 	[Theory]
-	[InlineData("Swiss German", "Zerstöre")]
+	[InlineData("Russian or German", "Zerstöre")]
 	[InlineData("Japanese", "Destroy")]
 	public void ALaterRunUsesTheSavedValueByTheFirstLanguageItContains(string saved, string destroy)
 	{

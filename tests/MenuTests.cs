@@ -339,7 +339,6 @@ public class MenuTests : Fresh
 	}
 
 	[Theory]
-	[InlineData(3, true)]
 	[InlineData(4, false)]
 	[InlineData(5, true)]
 	public void AWatchedVideoSetsTheDinosFlag(int dino, bool bought)

@@ -98,6 +98,12 @@ public static class Scenes
 		With<GUIText>(menu.DinoUnLock_TexT[0].gameObject);
 		menu.Page_DinoPopUp.SetActive(false);
 		menu.DinoUnLock_String = new[] { "5000 coins", "10000 coins", "15000 coins", "20000 coins" };
+		for (int i = 0; i < 5; i++)
+		{
+			menu.Dinosaurs[i].tag = "Dino" + (i + 1);
+			menu.Dinosaurs[i].AddComponent<Collider>();
+			menu.Dinosaurs[i].transform.position = new Vector3(3, 0, 10);
+		}
 		Place(menu.Btn_Play2, 0.8f, 0.05f);
 		Script<LevelScroll>("LevelScroll");
 		Script<LevelScroll2>("LevelScroll2");

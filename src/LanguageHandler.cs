@@ -25,8 +25,7 @@ public class LanguageHandler : MonoBehaviour
         doc.LoadXml(((TextAsset)Resources.Load("languageDoc")).text);
         foreach (XmlNode node in doc.SelectSingleNode("choco").ChildNodes)
         {
-            if (node.Attributes == null) continue;
-            Language language = new Language(node.Attributes.GetNamedItem("language")?.Value ?? node.Name);
+            Language language = new Language(node.Attributes.GetNamedItem("language").Value);
             foreach (XmlAttribute attribute in node.Attributes)
                 language.SetKeyValue(attribute.Name, attribute.Value);
             languages.Add(language);
@@ -38,16 +37,20 @@ public class LanguageHandler : MonoBehaviour
 
     public static string GetCurrentLanguageText(string key)
     {
-        if (currentLanguageIndex >= languages.Count) return string.Empty;
         return languages[currentLanguageIndex].ValueOfKey(key);
     }
 
     public void SetLanguageIndex(string name)
     {
-        int index = languages.FindIndex(language => language.name == new Language(name).name);
-        if (index < 0) return;
-        currentLanguageIndex = index;
-        NotifyObservers();
+        for (int i = 0; i < languages.Count; i++)
+        {
+            if (languages[i].name == new Language(name).name)
+            {
+                currentLanguageIndex = i;
+                NotifyObservers();
+                break;
+            }
+        }
     }
 
     static void NotifyObservers()

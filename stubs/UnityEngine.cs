@@ -38,7 +38,6 @@ namespace UnityEngine
 			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
 			if (go != null) go.transform.root.gameObject.keepOnLoad = true;
 		}
-		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			Object copy = Engine.Clone(original);
@@ -57,7 +56,6 @@ namespace UnityEngine
 		public Transform transform { get; }
 		public GameObject gameObject => this;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -89,7 +87,6 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() => components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault();
-		public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => transform.SelfAndDescendants()
 			.Where(t => includeInactive || t.gameObject.activeInHierarchy)
 			.SelectMany(t => t.gameObject.components.Where(c => !c.destroyed).OfType<T>()).ToArray();
@@ -113,11 +110,8 @@ namespace UnityEngine
 		public override string name { get => gameObjectValue.name; set => gameObjectValue.name = value; }
 		public string tag { get => gameObjectValue.tag; set => gameObjectValue.tag = value; }
 		public T GetComponent<T>() => gameObjectValue.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObjectValue.GetComponent(type);
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObjectValue.GetComponentsInChildren<T>(includeInactive);
-		public Component[] GetComponentsInChildren(Type type) => gameObjectValue.GetComponentsInChildren(type);
 		public void SendMessage(string methodName, object value = null) => gameObjectValue.SendMessage(methodName, value);
-		public Rigidbody rigidbody => GetComponent<Rigidbody>();
 	}
 
 	public class Behaviour : Component
@@ -142,13 +136,10 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started, onEnabled;
-		public bool useGUILayout { get; set; } = true;
+		public bool useGUILayout = true;
 
 		public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Time.time + time, rate = repeatRate });
-		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.target == (object)this);
-		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.target == (object)this && i.method == methodName);
-		public bool IsInvoking(string methodName) => Engine.invokes.Any(i => i.target == (object)this && i.method == methodName);
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
@@ -158,7 +149,6 @@ namespace UnityEngine
 			co.Step();
 			return co;
 		}
-		public void StopAllCoroutines() => Engine.coroutines.RemoveAll(c => c.owner == (object)this);
 		public static void print(object message) => Debug.Log(message);
 	}
 
@@ -208,21 +198,17 @@ namespace UnityEngine
 			get => parentValue == null ? localRotation : parentValue.rotation * localRotation;
 			set => localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value;
 		}
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+		public Vector3 eulerAngles => rotation.eulerAngles;
 		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 		public Vector3 forward => rotation * Vector3.forward;
-		public Vector3 right => rotation * Vector3.right;
-		public Vector3 up => rotation * Vector3.up;
 		public Vector3 TransformDirection(Vector3 d) => rotation * d;
 
 		public void Translate(Vector3 t, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? TransformDirection(t) : t;
-		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
 		public void Rotate(Vector3 euler, Space relativeTo = Space.Self)
 		{
 			if (relativeTo == Space.Self) localRotation = localRotation * Quaternion.Euler(euler);
 			else rotation = Quaternion.Euler(euler) * rotation;
 		}
-		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
 		public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up);
 		public void LookAt(Transform target) => LookAt(target.position);
 	}

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the Unity engine's runtime services and built-in components: Time, Input, Screen,
  * Application, PlayerPrefs, Resources, Debug, levels (SceneManager, AsyncOperation), cameras,
- * GUITexture and GUIText, rigidbodies and collisions, audio, animation and assets. They keep what
- * the scripts set and answer as Unity does; nothing is drawn, heard or simulated.
+ * GUITexture and GUIText, rigidbodies, collisions and raycasts, audio, animation and assets. They
+ * keep what the scripts set and answer as Unity does; nothing is drawn, heard or simulated.
  */
 using System;
 using System.Collections.Generic;
@@ -25,7 +25,7 @@ namespace UnityEngine
 		static readonly HashSet<int> buttons = new HashSet<int>(), buttonsDown = new HashSet<int>(), buttonsUp = new HashSet<int>();
 		static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
 		public static Vector3 mousePosition { get; set; }
-		public static bool multiTouchEnabled { get; set; } = true;
+		public static bool multiTouchEnabled = true;
 
 		/// <summary>For the host: presses or releases a mouse button before the next frame.</summary>
 		public static void SetMouseButton(int button, bool down)
@@ -56,8 +56,8 @@ namespace UnityEngine
 		public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
 	}
 
-	public enum RuntimePlatform { WindowsEditor, LinuxPlayer, Android }
-	public enum SystemLanguage { English, German, French, Portuguese, Russian, Indonesian, Spanish, Turkish, Japanese, Chinese, Unknown }
+	public enum RuntimePlatform { LinuxPlayer, Android }
+	public enum SystemLanguage { English, German, French }
 
 	public static class Application
 	{
@@ -152,15 +152,40 @@ namespace UnityEngine
 			var local = new Vector3((p.x - 0.5f) * 2 * h * aspect, (p.y - 0.5f) * 2 * h, p.z);
 			return transform.position + transform.rotation * local;
 		}
-		public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = transform.position, direction = transform.forward };
+		/// <summary>The ray from the camera through a screen point.</summary>
+		public Ray ScreenPointToRay(Vector3 p)
+		{
+			Vector3 through = ViewportToWorldPoint(new Vector3((p.x / Screen.width - rect.x) / rect.width, (p.y / Screen.height - rect.y) / rect.height, 1));
+			return new Ray { origin = transform.position, direction = (through - transform.position).normalized };
+		}
 	}
 
 	public struct Ray { public Vector3 origin, direction; }
 	public struct RaycastHit { public Transform transform; }
 	public static class Physics
 	{
-		/// <summary>There is no geometry here, so nothing is ever hit.</summary>
-		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { hit = default; return false; }
+		/// <summary>
+		/// The nearest active object with a Collider that the ray meets within maxDistance, each
+		/// collider taken as a sphere of half its largest scale.
+		/// </summary>
+		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
+		{
+			hit = default;
+			float nearest = maxDistance;
+			foreach (GameObject go in Engine.objects.Where(o => o.activeInHierarchy && o.GetComponent<Collider>() != null))
+			{
+				Vector3 scale = go.transform.localScale, toCenter = go.transform.position - ray.origin, d = ray.direction;
+				float radius = Math.Max(Math.Abs(scale.x), Math.Max(Math.Abs(scale.y), Math.Abs(scale.z))) / 2;
+				float along = toCenter.x * d.x + toCenter.y * d.y + toCenter.z * d.z;
+				float off = (toCenter - d * along).magnitude;
+				if (off > radius) continue;
+				float distance = along - (float)Math.Sqrt(radius * radius - off * off);
+				if (distance < 0 || distance > nearest) continue;
+				nearest = distance;
+				hit = new RaycastHit { transform = go.transform };
+			}
+			return hit.transform != null;
+		}
 		public static void IgnoreCollision(Collider a, Collider b) { }
 	}
 
@@ -230,7 +255,6 @@ namespace UnityEngine
 	public class AnimationState { public float speed = 1; }
 	public class Animator : Behaviour
 	{
-		public float speed = 1;
 		readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 		public void SetInteger(string name, int value) => integers[name] = value;
 		public int GetInteger(string name) => integers.TryGetValue(name, out int v) ? v : 0;
@@ -250,7 +274,7 @@ namespace UnityEngine
 namespace UnityEngine.SceneManagement
 {
 	public struct Scene { public string name { get; internal set; } }
-	public enum LoadSceneMode { Single, Additive }
+	public enum LoadSceneMode { Single }
 	public static class SceneManager
 	{
 		/// <summary>Raised after a level switch so that the host can put the level's objects in place.</summary>
@@ -267,9 +291,8 @@ namespace UnityEngine.Advertisements
 
 namespace UnityEngine.UI
 {
-	public class Graphic : Behaviour { public Color color = Color.white; }
-	public class Text : Graphic { public string text = ""; public int fontSize = 14; }
-	public class Image : Graphic { public Sprite sprite; public float fillAmount = 1; }
+	public class Text : Behaviour { public string text = ""; }
+	public class Image : Behaviour { public Sprite sprite; public float fillAmount = 1; }
 	public class Dropdown : Behaviour
 	{
 		public int value;

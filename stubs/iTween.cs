@@ -68,7 +68,7 @@ public class iTween : MonoBehaviour
 		if (args.ContainsKey("oncomplete"))
 		{
 			var target = args.ContainsKey("oncompletetarget") ? (GameObject)args["oncompletetarget"] : gameObject;
-			target.SendMessage((string)args["oncomplete"], args.ContainsKey("oncompleteparams") ? args["oncompleteparams"] : null);
+			target.SendMessage((string)args["oncomplete"]);
 		}
 	}
 
@@ -78,8 +78,7 @@ public class iTween : MonoBehaviour
 		foreach (var other in Tweens().Where(o => o != this && o.running && o.kind == kind)) Destroy(other);
 		if (kind == "move" && args.ContainsKey("path"))
 		{
-			path = args["path"] is Transform[] points ? points.Select(p => p.position).ToArray() : (Vector3[])args["path"];
-			path = new[] { transform.position }.Concat(path).ToArray();
+			path = new[] { transform.position }.Concat(((Transform[])args["path"]).Select(p => p.position)).ToArray();
 		}
 		else if (kind == "move")
 		{

@@ -271,6 +271,23 @@ public class MenuTests : Fresh
 	}
 
 	[Fact]
+	public void TappingAnUnlockedDinoModelStartsTheLevelWithIt()
+	{
+		menu.LevelForest1();
+		Engine.Run(1.5f);
+		Scenes.Click(Sized(menu.Btn_Next));
+		Vector3 model = Camera.main.ViewportToScreenPoint(Camera.main.WorldToViewportPoint(menu.Dinosaurs[1].transform.position));
+		Scenes.Click(model);
+		Scenes.Click(model);
+		Assert.Equal("Menu", Application.loadedLevelName);
+
+		PlayerPrefs.SetString(MyGameprefs.UnLckDino2, "true");
+		Scenes.Click(model);
+		Assert.Equal(2, PlayerPrefs.GetInt(MyGameprefs.SelectedDino));
+		Assert.Equal("Loading", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void EveryThirdDinoSelectionOpensThePopUpThatYesAndNoClose()
 	{
 		Place(menu.Btn_Yes, 0.3f);

@@ -42,9 +42,10 @@ public class LanguageHandler : MonoBehaviour
 
     public void SetLanguageIndex(string name)
     {
+        string wanted = new Language(name).name;
         for (int i = 0; i < languages.Count; i++)
         {
-            if (languages[i].name == new Language(name).name)
+            if (languages[i].name == wanted)
             {
                 currentLanguageIndex = i;
                 NotifyObservers();

@@ -1,7 +1,7 @@
 /*
  * Moves a target object toward one of four preset camera poses and cycles the pose when a camera
  * button is clicked. CamCount picks the pose and starts at 1. Every frame, Update eases the
- * target's local position and Euler angles toward that pose's local values.
+ * target's local position and rotation toward that pose's local values.
  */
 using UnityEngine;
 
@@ -32,22 +32,22 @@ public class CamScript : MonoBehaviour {
             // Each frame covers a share of the remaining gap equal to twice the frame time, e.g.
             // about 3.3 percent at 60 frames per second, so the motion slows as it nears the pose.
             Target.transform.localPosition = Vector3.Lerp(Target.transform.localPosition, CamAtPos1.transform.localPosition, Time.deltaTime * 2.0f);
-            Target.transform.localEulerAngles = Vector3.Lerp(Target.transform.localEulerAngles, CamAtPos1.transform.localEulerAngles, Time.deltaTime * 2.0f);
+            Target.transform.localRotation = Quaternion.Lerp(Target.transform.localRotation, CamAtPos1.transform.localRotation, Time.deltaTime * 2.0f);
         }
         else if (CamCount == 2)
         {
             Target.transform.localPosition = Vector3.Lerp(Target.transform.localPosition, CamAtPos2.transform.localPosition, Time.deltaTime * 2.0f);
-            Target.transform.localEulerAngles = Vector3.Lerp(Target.transform.localEulerAngles, CamAtPos2.transform.localEulerAngles, Time.deltaTime * 2.0f);
+            Target.transform.localRotation = Quaternion.Lerp(Target.transform.localRotation, CamAtPos2.transform.localRotation, Time.deltaTime * 2.0f);
         }
         else if (CamCount == 3)
         {
             Target.transform.localPosition = Vector3.Lerp(Target.transform.localPosition, CamAtPos3.transform.localPosition, Time.deltaTime * 2.0f);
-            Target.transform.localEulerAngles = Vector3.Lerp(Target.transform.localEulerAngles, CamAtPos3.transform.localEulerAngles, Time.deltaTime * 2.0f);
+            Target.transform.localRotation = Quaternion.Lerp(Target.transform.localRotation, CamAtPos3.transform.localRotation, Time.deltaTime * 2.0f);
         }
         else if (CamCount == 4)
         {
             Target.transform.localPosition = Vector3.Lerp(Target.transform.localPosition, CamAtPos4.transform.localPosition, Time.deltaTime * 2.0f);
-            Target.transform.localEulerAngles = Vector3.Lerp(Target.transform.localEulerAngles, CamAtPos4.transform.localEulerAngles, Time.deltaTime * 2.0f);
+            Target.transform.localRotation = Quaternion.Lerp(Target.transform.localRotation, CamAtPos4.transform.localRotation, Time.deltaTime * 2.0f);
         }
 
     }

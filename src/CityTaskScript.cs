@@ -977,10 +977,10 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Electricpole.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.mee.getVehicles (5);
+			Text_Vehicles.text = languageSetup.mee.getVehicles (2);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.mee.getStreetLight (25);
+			Text_StreetLight.text = languageSetup.mee.getStreetLight (2);
 
 			Text_People.gameObject.SetActive (true);
 			Text_People.text = languageSetup.mee.getPeople (7);
@@ -989,7 +989,7 @@ public class CityTaskScript : MonoBehaviour
 			Text_Dumpster.text = languageSetup.mee.getDumpster (1);
 
 			Text_Electricpole.gameObject.SetActive (true);
-			Text_Electricpole.text = languageSetup.mee.getElectricpole (25);
+			Text_Electricpole.text = languageSetup.mee.getElectricpole (5);
 
 			TargetCount = 17;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));

@@ -232,6 +232,7 @@ public class DinoCollider : MonoBehaviour
 			{
 				ForceObj(30,Obj.gameObject);
 				ScoreInGame = ScoreInGame + 3;
+				Text_ScoreInGame.text =ScoreInGame.ToString();
 				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 3, Obj.transform.position);
 			}
 		}
@@ -253,6 +254,7 @@ public class DinoCollider : MonoBehaviour
 				ForceObj(45,Obj.gameObject);
 				Count_ElectroBox++;
 				ScoreInGame = ScoreInGame + 5;
+				Text_ScoreInGame.text =ScoreInGame.ToString();
 				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 5, Obj.transform.position);
 				if(CityTaskScript.myScript.Count_ElectrcBox>0 && Count_ElectroBox<=CityTaskScript.myScript.Count_ElectrcBox)
 				{
@@ -268,7 +270,7 @@ public class DinoCollider : MonoBehaviour
 			if (Obj.gameObject.GetComponent<Rigidbody>() == null)
 			{
 				ScoreInGame = ScoreInGame + 3;
-				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 5, Obj.transform.position);
+				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 3, Obj.transform.position);
 				ForceObj(45,Obj.gameObject);
 			}
 		}
@@ -278,15 +280,8 @@ public class DinoCollider : MonoBehaviour
 			if (Obj.gameObject.GetComponent<Rigidbody>() == null)
 			{
 				ScoreInGame = ScoreInGame + 10;
-				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 5, Obj.transform.position);
+				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 10, Obj.transform.position);
 				ForceObj(55,Obj.gameObject);
-				Count_HouserTrailer++;
-				if(CityTaskScript.myScript.Count_HouseTrailer>0 && Count_HouserTrailer<=CityTaskScript.myScript.Count_HouseTrailer)
-				{
-					CityTaskScript.myScript.TargetCountDone += 1;
-					TextForTargets.myScript.LoadText5(Count_HouserTrailer+"/"+CityTaskScript.myScript.Count_HouseTrailer);
-					TargetCheck();
-				}
 			}
 		}
 
@@ -306,6 +301,7 @@ public class DinoCollider : MonoBehaviour
 			{
 				ForceObj(30,Obj.gameObject);
 				ScoreInGame = ScoreInGame + 4;
+				Text_ScoreInGame.text =ScoreInGame.ToString();
 				Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 4, Obj.transform.position);
 			}
 		}

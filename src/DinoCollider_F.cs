@@ -317,9 +317,9 @@ public class DinoCollider_F : MonoBehaviour {
 
             else
             {
-                ScoreInGame = ScoreInGame + 100;
+                ScoreInGame = ScoreInGame + 500;
                 Text_ScoreInGame.text = ScoreInGame.ToString();
-                Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 100, Obj.transform.position);
+                Text_Up.myScript.TextUpClone(PlayArea.mYScript.Text_Score, 500, Obj.transform.position);
                 Count_Apatosaurus++;
                 Obj.rigidbody.AddForce((new Vector3(DinoController.myScript.DinoMovement.x,
                        DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z)) * 30);

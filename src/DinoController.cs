@@ -64,7 +64,7 @@ public class DinoController : MonoBehaviour
 
 		MoveDir = CrossPlatformInput.GetAxis ("Vertical") * transform.TransformDirection (Vector3.right) * MoveSpeed;
 		
-		if (Input.GetKey (KeyCode.UpArrow)|| (CrossPlatformInput.GetAxis("Vertical") > 0.1f && CrossPlatformInput.GetAxis("Vertical") < 0.9f)) {
+		if (CrossPlatformInput.GetAxis("Vertical") > 0.1f && CrossPlatformInput.GetAxis("Vertical") < 0.9f) {
 			
 			WalkForward ();
 			
@@ -189,6 +189,8 @@ public class DinoController : MonoBehaviour
 		if (!Is_Jump) {
 			
 			CurrentDinoAnim.CrossFade("WalkNew");
+			
+			CurrentDinoAnim ["WalkNew"].speed = 1;
 
 		}
 

@@ -54,11 +54,13 @@ public class HelpPopUp : MonoBehaviour {
 	}
 	void Update(){
 	
-		// Any click while the pref is still 0 closes the popup and marks help as shown for good.
+		// Any click while the pref is still 0 closes the popup, lets time run and marks help as shown
+		// for good.
 		if (Input.GetMouseButtonDown (0) && (PlayerPrefs.GetInt ("HelpShown") == 0)) {
 					_taskPanel.GetComponent<GUITexture> ().enabled = true;
 					_popupTexture.gameObject.SetActive (false);
 					_helpIsDisplayed = false;
+					Time.timeScale = 1;
 					PlayerPrefs.SetInt ("HelpShown", 1);
 				
 		}

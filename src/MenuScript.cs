@@ -345,8 +345,9 @@ public class MenuScript : MonoBehaviour
 	{
         UpdateCoins();
         
-			if (Input.GetMouseButtonDown (0))
+			if (Input.GetMouseButtonDown (0) && canclick == false && Is_PopUp == false && !GUIRatePopUP.Is_PopUpon)
 			{
+				ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				ButtonEventDown (Input.mousePosition);
 				ButtonEventUp ((Vector2)Input.mousePosition);
 			}
@@ -394,7 +395,7 @@ public class MenuScript : MonoBehaviour
 	    if (Is_MoveToMenu == true)
 	    {
             MyGameCam.transform.localPosition = Vector3.Lerp(MyGameCam.transform.localPosition, Pos_AtMenu.transform.position, (Time.deltaTime * 2));
-            MyGameCam.transform.localEulerAngles = Vector3.Lerp(MyGameCam.transform.localEulerAngles, Pos_AtMenu.transform.localEulerAngles, (Time.deltaTime * 2));
+            MyGameCam.transform.localRotation = Quaternion.Lerp(MyGameCam.transform.localRotation, Pos_AtMenu.transform.localRotation, (Time.deltaTime * 2));
 	    }
     }
 

@@ -36,7 +36,6 @@ public class PeopleRunning : MonoBehaviour
     }
     void ONBack()
     {
-        this.transform.localEulerAngles = new Vector3(this.transform.localEulerAngles.x, this.transform.localEulerAngles.y*-1f, this.transform.localEulerAngles.z);
         Is_MoveFront = false;
         Is_MoveBack = true;
         Invoke("ONForward", 10f);

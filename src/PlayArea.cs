@@ -136,7 +136,7 @@ public class PlayArea : MonoBehaviour {
 		Text_Total_Lc.fontSize = Screen.width / 35;
 		Text_Time_Lc.fontSize = Screen.width / 35;
 		
-		CurrentLevel = PlayerPrefs.GetInt(MyGameprefs.Current2Level);
+		CurrentLevel = PlayerPrefs.GetInt(SceneManager.GetActiveScene ().name == "Snow_Final" ? MyGameprefs.Current1Level : MyGameprefs.Current2Level);
 		
 		if(GameTimerHandler.myScript.gameMode == 1)
 		{
@@ -253,6 +253,7 @@ public class PlayArea : MonoBehaviour {
 		if(Btn_Resume.GetScreenRect().Contains(Pos) && Btn_Resume.GetComponent<GUITexture>().color.a >=0.5f )
 		{
 			Debug.LogError("@@@@@@@@@@ 测试测试测试 222222");
+			CancelInvoke ("TimeOff");
 			Time.timeScale = 1;
 			PauseOut();
 		}

@@ -25,6 +25,9 @@ public class Sound_RS : MonoBehaviour {
 	if(SoundS == "false")
 	{
 		AudioListener.volume = 0.0f;
+		GetComponent<GUITexture>().texture = Sound_Off_Texture;
+		VolOn.SetActive(false);
+		VolOff.SetActive(true);
 	}
 	else
 	{

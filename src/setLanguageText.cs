@@ -41,8 +41,8 @@ public class setLanguageText : MonoBehaviour {
     }
     private void setText()
     {
-        // With isFB_Txt set, the text currently displayed is used as the key.
-        if (isFB_Txt)
+        // With isFB_Txt set, the text first displayed is used as the key.
+        if (isFB_Txt && txtAttribute.Equals(string.Empty))
             txtAttribute = gameObject.transform.gameObject.GetComponent<Text>().text;
         textFrmXml = languageSetup.mee.getTxtFromXml(txtAttribute);
         // An empty lookup leaves the text untouched; otherwise each underscore becomes a line

@@ -60,6 +60,7 @@ public class LevelTests : Fresh
 		Assert.Equal(0, Time.timeScale);
 		Tap();
 		Assert.False(PlayArea.mYScript.Is_GameStarted);
+		Assert.Equal(1, Time.timeScale);
 		Assert.False(help._popupTexture.activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("HelpShown"));
 		Engine.Run(1);
@@ -210,7 +211,7 @@ public class LevelTests : Fresh
 	[InlineData("Bear", true, 100)]
 	[InlineData("Cow", true, 100)]
 	[InlineData("DinoChild1", false, 500)]
-	[InlineData("DinoChild1", true, 100)]
+	[InlineData("DinoChild1", true, 500)]
 	[InlineData("DinoChild2", false, 100)]
 	[InlineData("DinoChild3", true, 100)]
 	[InlineData("DinoChild5", false, 100)]
@@ -326,6 +327,13 @@ public class LevelTests : Fresh
 		Assert.Equal(2, CityTaskScript.myScript.TargetCountDone);
 		Assert.Equal("2/2", TextForTargets.myScript.Text_Targets[0].text);
 		Assert.True(DinoCollider.myScript.Is_LeveComplete);
+
+		Level("City_Theme", level: 5);
+		Tap();
+		Hit("SignBoard");
+		Assert.Equal(0, CityTaskScript.myScript.TargetCountDone);
+		Hit("Home_Container");
+		Assert.Equal("1/1", TextForTargets.myScript.Text_Targets[4].text);
 	}
 
 	[Fact]
@@ -360,6 +368,13 @@ public class LevelTests : Fresh
 		Assert.Equal(0, Time.timeScale);
 
 		Scenes.Click(play.Btn_Resume);
+		Assert.Equal(1, Time.timeScale);
+
+		Engine.Run(0.5f);
+		Scenes.Click(play.Btn_Pause);
+		Engine.Run(0.5f);
+		Scenes.Click(play.Btn_Resume);
+		Engine.Run(1);
 		Assert.Equal(1, Time.timeScale);
 	}
 

@@ -126,6 +126,8 @@ public class MenuTests : Fresh
 		menu.SendMessage("ClickOn");
 		Scenes.Click(menu.Btn_Arcade_SM);
 		Assert.Equal(1, PlayerPrefs.GetInt(MyGameprefs.GameMode));
+		Engine.Run(2);
+		menu.Btn_Missions_SM.transform.position = new Vector3(0.6f, 0.5f, 0);
 		menu.SendMessage("ClickOn");
 		Scenes.Click(menu.Btn_Missions_SM);
 		Assert.Equal(2, PlayerPrefs.GetInt(MyGameprefs.GameMode));
@@ -253,6 +255,10 @@ public class MenuTests : Fresh
 		Assert.Equal(0.2f, menu.Btn_Back.color.a);
 		Assert.Equal(0.5f, menu.Btn_Next.color.a);
 		Assert.False(menu._lockSymbol.enabled);
+
+		menu.SendMessage("ClickOn");
+		Scenes.Click(menu.Btn_Next);
+		Assert.True(menu.Dinosaurs[1].activeSelf);
 	}
 
 	[Fact]
@@ -278,10 +284,11 @@ public class MenuTests : Fresh
 		Scenes.Click(Sized(menu.Btn_Next));
 		Vector3 model = Camera.main.ViewportToScreenPoint(Camera.main.WorldToViewportPoint(menu.Dinosaurs[1].transform.position));
 		Scenes.Click(model);
-		Scenes.Click(model);
 		Assert.Equal("Menu", Application.loadedLevelName);
 
 		PlayerPrefs.SetString(MyGameprefs.UnLckDino2, "true");
+		ClickAway();
+		Assert.Equal("Menu", Application.loadedLevelName);
 		Scenes.Click(model);
 		Assert.Equal(2, PlayerPrefs.GetInt(MyGameprefs.SelectedDino));
 		Assert.Equal("Loading", Application.loadedLevelName);
@@ -299,6 +306,8 @@ public class MenuTests : Fresh
 			Assert.False(menu.Page_DinoPopUp.activeSelf);
 			menu.LevelForest1();
 			Assert.True(menu.Page_DinoPopUp.activeSelf);
+			Scenes.Click(menu.Btn_Play2);
+			Assert.Equal("Menu", Application.loadedLevelName);
 			Scenes.Click(button);
 			Assert.False(menu.Page_DinoPopUp.activeSelf);
 		}

@@ -39,12 +39,12 @@ public class MotionTests : Fresh
 		Assert.Equal("IdleNew", model.playing);
 
 		Hold(KeyCode.UpArrow, 1);
-		Near(new Vector3(20, 0, 0), dino.transform.position, 0.5f);
+		Near(new Vector3(12.5f, 0, 0), dino.transform.position, 0.5f);
 		Assert.Equal(new Vector3(10, 0, 0), dino.DinoMovement);
 		Assert.Equal("RunNew", model.playing);
 
 		Hold(KeyCode.DownArrow, 1);
-		Near(new Vector3(15, 0, 0), dino.transform.position, 0.5f);
+		Near(new Vector3(7.5f, 0, 0), dino.transform.position, 0.5f);
 		Assert.Equal("WalkNew", model.playing);
 		Assert.Equal(-1, model["WalkNew"].speed);
 
@@ -56,7 +56,8 @@ public class MotionTests : Fresh
 		CrossPlatformInput.SetAxis("Vertical", 0.5f);
 		Engine.Run(1);
 		CrossPlatformInput.SetAxis("Vertical", 0);
-		Assert.InRange(Vector3.Distance(new Vector3(15, 0, 0), dino.transform.position), 3.7f, 3.8f);
+		Assert.InRange(Vector3.Distance(new Vector3(7.5f, 0, 0), dino.transform.position), 3.7f, 3.8f);
+		Assert.Equal(1, model["WalkNew"].speed);
 	}
 
 	[Fact]
@@ -276,6 +277,9 @@ public class MotionTests : Fresh
 		Assert.Equal(40, runner.transform.position.z, 0);
 		Engine.Run(1);
 		Assert.Equal(42, runner.transform.position.z, 0);
+		runner = Make<PeopleRunning>("Runner", setup: r => r.transform.localEulerAngles = new Vector3(0, 90, 0));
+		Engine.Run(40);
+		Assert.Equal(40, runner.transform.position.x, 0);
 
 		PlayerPrefs.SetInt("HelpShown", 1);
 		Load("City_Theme");
@@ -313,6 +317,8 @@ public class MotionTests : Fresh
 		Engine.Run(1);
 		Assert.InRange(animal.transform.position.z, 16.8f, 16.9f);
 
+		animal.SendMessage("OnCollisionEnter", new Collision(new GameObject("Tree") { tag = "Tree" }));
+		Assert.True(animal.TowardsDino);
 		animal.DistanceToFind = 50;
 		animal.SendMessage("OnCollisionEnter", new Collision(new GameObject("Dino") { tag = "Dinos" }));
 		Assert.Equal("DieNew", animal.GetComponent<Animation>().playing);

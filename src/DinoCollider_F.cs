@@ -407,7 +407,7 @@ public class DinoCollider_F : MonoBehaviour {
             BloodClone.transform.parent = Obj.gameObject.transform;
             BloodClone.transform.localPosition = Vector3.zero;
             BloodClone.gameObject.SetActive(true);
-            KongHealthBar.instti.barz.fillAmount -= 0.04f;
+            KongHealthBar.Instance.barz.fillAmount -= 0.04f;
 
         }
     }

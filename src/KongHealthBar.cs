@@ -5,10 +5,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class KongHealthBar : MonoBehaviour {
-	public static KongHealthBar instti;
+	public static KongHealthBar Instance;
 	public Image barz;
 
 	void Awake () {
-		instti = this;
+		Instance = this;
 	}
 }

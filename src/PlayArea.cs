@@ -163,7 +163,7 @@ public class PlayArea : MonoBehaviour {
 
 		if(TargetBtnHelp_Text != null)
 		{
-			TargetBtnHelp_Text.text = languageSetup.mee.getTxtFromXml("taparrow");
+			TargetBtnHelp_Text.text = languageSetup.Instance.getTxtFromXml("taparrow");
 		}
 
 		if (PlayerPrefs.GetString(MyGameprefs.Is_TargetHelpNeed) == "true") 
@@ -176,8 +176,8 @@ public class PlayArea : MonoBehaviour {
 
 		if (Help1_Text1 != null && Help1_Text2 != null) 
 		{
-			Help1_Text1.text = languageSetup.mee.getTxtFromXml("helpmove");
-			Help1_Text2.text = languageSetup.mee.getTxtFromXml("helpjump");
+			Help1_Text1.text = languageSetup.Instance.getTxtFromXml("helpmove");
+			Help1_Text2.text = languageSetup.Instance.getTxtFromXml("helpjump");
 		} 
 
 		if (Intro_Text != null) 
@@ -189,7 +189,7 @@ public class PlayArea : MonoBehaviour {
 		{
 			Text_Congo.GetComponent<GUIText>().text = "Good! You've taken baby steps!\nKeep playing to explore other dinosaurs,\nthemes and many more deadly challenges.";
 			
-			Text_Congo.GetComponent<GUIText>().text = languageSetup.mee.getTxtFromXml("afterintro");
+			Text_Congo.GetComponent<GUIText>().text = languageSetup.Instance.getTxtFromXml("afterintro");
 		} 
 	}
 	

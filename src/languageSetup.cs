@@ -46,10 +46,10 @@ public class languageSetup : MonoBehaviour
     public delegate void langSetup();
     public static event langSetup languageSetupEvent;
     public List<string> languagesList;
-    public static languageSetup mee;
+    public static languageSetup Instance;
     void Awake()
     {
-        mee = this;
+        Instance = this;
         readLocalData();
     }
 

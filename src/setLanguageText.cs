@@ -44,7 +44,7 @@ public class setLanguageText : MonoBehaviour {
         // With isFB_Txt set, the text first displayed is used as the key.
         if (isFB_Txt && txtAttribute.Equals(string.Empty))
             txtAttribute = gameObject.transform.gameObject.GetComponent<Text>().text;
-        textFrmXml = languageSetup.mee.getTxtFromXml(txtAttribute);
+        textFrmXml = languageSetup.Instance.getTxtFromXml(txtAttribute);
         // An empty lookup leaves the text untouched; otherwise each underscore becomes a line
         // break, e.g. Play_Again shows Play and Again on two lines.
         if (!textFrmXml.Equals(string.Empty))

@@ -132,7 +132,7 @@ public class LevelTests : Fresh
 		Assert.Equal(45, Timer.mf_LevelCompleteTimer, 1);
 		Assert.Equal(2, task.Count_Hydrant);
 		Assert.Equal(2, task.TargetCount);
-		Assert.Equal(languageSetup.mee.getHydrants(2), task.Text_Hydrant.text);
+		Assert.Equal(languageSetup.Instance.getHydrants(2), task.Text_Hydrant.text);
 		Assert.Equal("0/2", TextForTargets.myScript.Text_Targets[0].text);
 	}
 
@@ -281,7 +281,7 @@ public class LevelTests : Fresh
 		Hit("Kong");
 		Hit("Kong");
 
-		Assert.Equal(0.92f, KongHealthBar.instti.barz.fillAmount, 4);
+		Assert.Equal(0.92f, KongHealthBar.Instance.barz.fillAmount, 4);
 	}
 
 	[Theory]

@@ -35,7 +35,7 @@ public class LocalizationTests : Fresh
 		Engine.Frame(0.05f);
 
 		Assert.Equal("German", PlayerPrefs.GetString("selectedLanguage"));
-		Assert.Equal(new[] { "English", "German", "French", "Portuguese", "Russian", "Indonesian", "Spanish", "Turkish" }, languageSetup.mee.languagesList);
+		Assert.Equal(new[] { "English", "German", "French", "Portuguese", "Russian", "Indonesian", "Spanish", "Turkish" }, languageSetup.Instance.languagesList);
 		Assert.Equal("Zerstöre", byName.text);
 		Assert.Equal("Menschen", byContent.text);
 		Assert.Equal("kept", absent.text);
@@ -50,7 +50,7 @@ public class LocalizationTests : Fresh
 		Application.systemLanguage = SystemLanguage.French;
 		Make<languageSetup>("Language");
 
-		Assert.Equal(destroy, languageSetup.mee.getTxtFromXml("destroy"));
+		Assert.Equal(destroy, languageSetup.Instance.getTxtFromXml("destroy"));
 		Assert.Equal(saved, PlayerPrefs.GetString("selectedLanguage"));
 	}
 
@@ -58,8 +58,8 @@ public class LocalizationTests : Fresh
 	public void UnderscoresBecomeLineBreaksAndABlankTextLeavesTheLabel()
 	{
 		Make<languageSetup>("Language");
-		languageSetup.mee.selectedLanguage.Attributes["destroy"].Value = "Play_Again_Now";
-		languageSetup.mee.selectedLanguage.Attributes["people"].Value = "";
+		languageSetup.Instance.selectedLanguage.Attributes["destroy"].Value = "Play_Again_Now";
+		languageSetup.Instance.selectedLanguage.Attributes["people"].Value = "";
 		Text split = Label("destroy");
 		Text blank = Label("people", "as it was");
 		Engine.Frame(0.05f);
@@ -77,7 +77,7 @@ public class LocalizationTests : Fresh
 		Engine.Frame(0.05f);
 		hidden.gameObject.SetActive(false);
 
-		languageSetup.mee.setLanguage("French");
+		languageSetup.Instance.setLanguage("French");
 
 		Assert.Equal("Arbres", shown.text);
 		Assert.Equal("Vehicles", hidden.text);
@@ -88,8 +88,8 @@ public class LocalizationTests : Fresh
 	{
 		Make<languageSetup>("Language");
 
-		Assert.Equal("Destroy\n3X Hydrants", languageSetup.mee.getHydrants(3));
-		Assert.Equal("Play\n2 levels to unlock", languageSetup.mee.getDinoUnlocktext(2));
+		Assert.Equal("Destroy\n3X Hydrants", languageSetup.Instance.getHydrants(3));
+		Assert.Equal("Play\n2 levels to unlock", languageSetup.Instance.getDinoUnlocktext(2));
 	}
 
 	[Fact]

@@ -88,13 +88,13 @@ public class languageSetup : MonoBehaviour
 
         // Collects the language attribute of each child of the first choco element and skips
         // children without one; this runs after a language has already been selected.
-        XmlNodeList allLangazeNodes = xmlLangDoc.SelectNodes("choco");
-        var jx = allLangazeNodes[0];
+        XmlNodeList rootNodes = xmlLangDoc.SelectNodes("choco");
+        var rootNode = rootNodes[0];
         languagesList.Clear();
-        for (int i = 0; i < jx.ChildNodes.Count; i++)
+        for (int i = 0; i < rootNode.ChildNodes.Count; i++)
         {
-            if (jx.ChildNodes[i].Attributes.GetNamedItem("language") != null)
-                languagesList.Add(jx.ChildNodes[i].Attributes.GetNamedItem("language").Value);
+            if (rootNode.ChildNodes[i].Attributes.GetNamedItem("language") != null)
+                languagesList.Add(rootNode.ChildNodes[i].Attributes.GetNamedItem("language").Value);
 
         }
     }
@@ -103,10 +103,10 @@ public class languageSetup : MonoBehaviour
     {
         // Matching is by substring: a saved value or system language of English picks English,
         // while an unmatched value such as Japanese falls back to English.
-        int nooLanguages = Enum.GetNames(typeof(languages)).Length;
+        int languageCount = Enum.GetNames(typeof(languages)).Length;
         bool isLanguageSelected = false;
 
-        for (int i = 0; i < nooLanguages; i++)
+        for (int i = 0; i < languageCount; i++)
         {
             languages langs = (languages)i;
             if (localLang.Contains(langs.ToString()))
@@ -147,51 +147,51 @@ public class languageSetup : MonoBehaviour
     /// Each count helper gives the destroy caption, a line break, then the count with X and the
     /// item text, e.g. 3 gives the destroy text, a newline, 3X and the hydrants text.
     /// </summary>
-    public string getHydrants(int noo)
+    public string getHydrants(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("hydrants"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("hydrants"));
     }
-    public string getElectrcBox(int noo)
+    public string getElectrcBox(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("electricbox"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("electricbox"));
     }
-    public string getTree(int noo)
+    public string getTree(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("tree"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("tree"));
     }
-    public string getMailBox(int noo)
+    public string getMailBox(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("mailbox"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("mailbox"));
     }
-    public string getHouseTrailer(int noo)
+    public string getHouseTrailer(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("housetrailer"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("housetrailer"));
     }
-    public string getVehicles(int noo)
+    public string getVehicles(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("vehicles"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("vehicles"));
     }
-    public string getStreetLight(int noo)
+    public string getStreetLight(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("streetlight"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("streetlight"));
     }
-    public string getPeople(int noo)
+    public string getPeople(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("people"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("people"));
     }
-    public string getDumpster(int noo)
+    public string getDumpster(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("dumpster"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("dumpster"));
     }
-    public string getElectricpole(int noo)
+    public string getElectricpole(int count)
     {
-        return (getTxtFromXml("destroy") + "\n" + noo + "X " + getTxtFromXml("electricpole"));
+        return (getTxtFromXml("destroy") + "\n" + count + "X " + getTxtFromXml("electricpole"));
     }
      /// <summary>
      /// Unlike the other helpers, the count is followed by a plain space with no X.
      /// </summary>
-     public  string getDinoUnlocktext(int noo)
+     public  string getDinoUnlocktext(int count)
     {
-        return (getTxtFromXml("dinounlocktext1") + "\n" + noo+" " + getTxtFromXml("dinounlocktext2"));
+        return (getTxtFromXml("dinounlocktext1") + "\n" + count+" " + getTxtFromXml("dinounlocktext2"));
     }
 }

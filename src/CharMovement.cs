@@ -44,7 +44,7 @@ public class CharMovement : MonoBehaviour
 	{
 		for (int i = 1; i < Path_Points1.Count; i++)
 		{
-			Path1[i - 1] = ((Transform)(Path_Points1[i])).transform;
+			Path1[i - 1] = Path_Points1[i].transform;
 		}
 		Invoke("Move", .2f);
 	}

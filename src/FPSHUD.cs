@@ -21,9 +21,7 @@ public class FPSHUD : MonoBehaviour
 
     void Start()
     {
-		GUIText _gUIText;
-		_gUIText=GetComponent<GUIText>();
-        if (!_gUIText)
+        if (!GetComponent<GUIText>())
         {
             enabled = false;
             return;

@@ -349,7 +349,7 @@ public class MenuScript : MonoBehaviour
 			{
 				ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				ButtonEventDown (Input.mousePosition);
-				ButtonEventUp ((Vector2)Input.mousePosition);
+				ButtonEventUp (Input.mousePosition);
 			}
         
 	    if (Input.GetMouseButtonDown(0) && !GUIRatePopUP.Is_PopUpon)
@@ -372,7 +372,7 @@ public class MenuScript : MonoBehaviour
             if(Is_PopUp == false)
             {
                 if (canclick == true)
-                    ButtonEventUp((Vector2)Input.mousePosition);
+                    ButtonEventUp(Input.mousePosition);
             }
             if (Is_PopUp == true)
             {

@@ -21,7 +21,7 @@ public class SoundOnOff : MonoBehaviour
 
     private void Update()
     {
-        if ((base.transform.GetComponent<GUITexture>().GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)))
+        if (GetComponent<GUITexture>().GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             this.SwitchSound();
         }
@@ -44,12 +44,12 @@ public class SoundOnOff : MonoBehaviour
         if (PlayerPrefs.GetString("Sound") != "On")
         {
             AudioListener.volume = 0f;
-            base.transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture = this.OffTexture;
+            GetComponent<GUITexture>().texture = this.OffTexture;
         }
         else
         {
             AudioListener.volume = 1f;
-            base.transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture = this.onTexture;
+            GetComponent<GUITexture>().texture = this.onTexture;
         }
     }
 
@@ -57,7 +57,7 @@ public class SoundOnOff : MonoBehaviour
     {
         if (PlayerPrefs.GetString("Sound") != "On")
         {
-            base.transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture = this.onTexture;
+            GetComponent<GUITexture>().texture = this.onTexture;
             UnityEngine.Debug.Log("On");
             PlayerPrefs.SetString("Sound", "On");
             AudioListener.volume = 1f;
@@ -65,7 +65,7 @@ public class SoundOnOff : MonoBehaviour
         else
         {
             AudioListener.volume = 0f;
-            base.transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture = this.OffTexture;
+            GetComponent<GUITexture>().texture = this.OffTexture;
             PlayerPrefs.SetString("Sound", "Off");
             UnityEngine.Debug.Log("Off");
         }

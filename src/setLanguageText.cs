@@ -30,20 +30,20 @@ public class setLanguageText : MonoBehaviour {
 	}
     void OnEnable()
     {
-        languageSetup.languageSetupEvent += new languageSetup.langSetup(languageSetupEventHandler);
+        languageSetup.languageSetupEvent += languageSetupEventHandler;
         if (txtRef == null)
             txtRef = GetComponent<Text>();
         setText();
     }
     void OnDisable()
     {
-        languageSetup.languageSetupEvent -= new languageSetup.langSetup(languageSetupEventHandler);
+        languageSetup.languageSetupEvent -= languageSetupEventHandler;
     }
     private void setText()
     {
         // With isFB_Txt set, the text first displayed is used as the key.
         if (isFB_Txt && txtAttribute.Equals(string.Empty))
-            txtAttribute = gameObject.transform.gameObject.GetComponent<Text>().text;
+            txtAttribute = GetComponent<Text>().text;
         textFrmXml = languageSetup.Instance.getTxtFromXml(txtAttribute);
         // An empty lookup leaves the text untouched; otherwise each underscore becomes a line
         // break, e.g. Play_Again shows Play and Again on two lines.

@@ -13,7 +13,7 @@ public class LevelScroll : MonoBehaviour {
 	public float Maxlimit,Minlimit;
 	public GUITexture TouchTexture;
 	bool Is_OnTexture;
-	float Diff_Y,Init_X,Offset;
+	float Diff_X,Init_X,Offset;
 	bool MouseClickDown;
 	bool isMoving;
 	public bool Is_LevelSel;
@@ -39,13 +39,13 @@ public class LevelScroll : MonoBehaviour {
 								Is_OnTexture = false;
 						}
 						if (MouseClickDown && Is_OnTexture) {
-								Diff_Y = Input.mousePosition.x - Init_X;
+								Diff_X = Input.mousePosition.x - Init_X;
 								Init_X = Input.mousePosition.x;
 								// A 40-pixel move gives an offset of 0.04, which with SpeedScroll
 								// 50 moves the strip 2 units that frame.
-								Offset = Diff_Y * 0.001f;
+								Offset = Diff_X * 0.001f;
 				
-								if (Diff_Y < 0.1f && Diff_Y > -0.1f)
+								if (Diff_X < 0.1f && Diff_X > -0.1f)
 										isMoving = false;
 								else
 										isMoving = true;

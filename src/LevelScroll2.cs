@@ -12,7 +12,7 @@ public class LevelScroll2 : MonoBehaviour {
 	public float Maxlimit,Minlimit;
 	public GUITexture TouchTexture;
 	bool Is_OnTexture;
-	float Diff_Y,Init_X,Offset;
+	float Diff_X,Init_X,Offset;
 	bool MouseClickDown;
 	bool isMoving;
 	public bool Is_LevelSel2;
@@ -38,13 +38,13 @@ public class LevelScroll2 : MonoBehaviour {
 				Is_OnTexture = false;
 			}
 			if (MouseClickDown && Is_OnTexture) {
-				Diff_Y = Input.mousePosition.x - Init_X;
+				Diff_X = Input.mousePosition.x - Init_X;
 				Init_X = Input.mousePosition.x;
 				// Offset is the per-frame mouse movement scaled by 0.001: a 20-pixel move gives
 				// 0.02.
-				Offset = Diff_Y * 0.001f;
+				Offset = Diff_X * 0.001f;
 				
-				if (Diff_Y < 0.1f && Diff_Y > -0.1f)
+				if (Diff_X < 0.1f && Diff_X > -0.1f)
 					isMoving = false;
 				else
 					isMoving = true;

@@ -14,7 +14,7 @@ public class Upgrade_Scroll : MonoBehaviour {
 	public Camera Camera_Popup;
 	
 	float Diff_Y;
-	float Init_X;
+	float Init_Y;
 	float Offset;
 	bool MouseClickDown;
 	bool isMoving;
@@ -35,7 +35,7 @@ public class Upgrade_Scroll : MonoBehaviour {
 			{
 			Is_OnTexture = true;
 			}
-				Init_X = Input.mousePosition.y;
+				Init_Y = Input.mousePosition.y;
 				MouseClickDown = true;
 				
 		}
@@ -47,8 +47,8 @@ public class Upgrade_Scroll : MonoBehaviour {
 		
 		if(MouseClickDown && Is_OnTexture)
 		{
-				Diff_Y = Input.mousePosition.y - Init_X;
-				Init_X = Input.mousePosition.y;
+				Diff_Y = Input.mousePosition.y - Init_Y;
+				Init_Y = Input.mousePosition.y;
 				Offset = Diff_Y * 0.001f;
 			if(Diff_Y < 0.1f && Diff_Y > -0.1f)
 			{

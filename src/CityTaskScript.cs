@@ -154,7 +154,7 @@ public class CityTaskScript : MonoBehaviour
 			Count_Hydrant = 2;
 			Tex_Hydrant.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
 			TextForTargets.myScript.Tex_Panels [0].GetComponent<GUITexture> ().texture = TextForTargets.myScript.Icons[0];
 			TextForTargets.myScript.SetPanelPos (1);
@@ -172,10 +172,10 @@ public class CityTaskScript : MonoBehaviour
 			Tex_ElectrcBox.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (1);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
 			TextForTargets.myScript.LoadText2 ( System.String.Concat(DinoCollider.myScript.Count_ElectroBox ,"/" ,  Count_ElectrcBox));
@@ -201,13 +201,13 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Tree.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (1);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			Text_Tree.gameObject.SetActive (true);
-			Text_Tree.text = languageSetup.Instance.getTree (1);
+			Text_Tree.text = languageSetup.Instance.getTree (Count_Tree);
 			TargetCount = 4;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
 			TextForTargets.myScript.LoadText2 ( System.String.Concat(DinoCollider.myScript.Count_ElectroBox ,"/" ,  Count_ElectrcBox));
@@ -235,16 +235,16 @@ public class CityTaskScript : MonoBehaviour
 			Tex_MailBox.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (1);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			Text_Tree.gameObject.SetActive (true);
-			Text_Tree.text = languageSetup.Instance.getTree (1);
+			Text_Tree.text = languageSetup.Instance.getTree (Count_Tree);
 
 			Text_MailBox.gameObject.SetActive (true);
-			Text_MailBox.text = languageSetup.Instance.getMailBox (1);
+			Text_MailBox.text = languageSetup.Instance.getMailBox (Count_MailBox);
 
 			TargetCount = 5;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
@@ -277,19 +277,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_HouseTrailer.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (1);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			Text_Tree.gameObject.SetActive (true);
-			Text_Tree.text = languageSetup.Instance.getTree (1);
+			Text_Tree.text = languageSetup.Instance.getTree (Count_Tree);
 
 			Text_MailBox.gameObject.SetActive (true);
-			Text_MailBox.text = languageSetup.Instance.getMailBox (1);
+			Text_MailBox.text = languageSetup.Instance.getMailBox (Count_MailBox);
 
 			Text_HouseTrailer.gameObject.SetActive (true);
-			Text_HouseTrailer.text = languageSetup.Instance.getHouseTrailer (1);
+			Text_HouseTrailer.text = languageSetup.Instance.getHouseTrailer (Count_HouseTrailer);
 
 			TargetCount = 6;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
@@ -315,7 +315,7 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Vehicles.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (2);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			TargetCount = 2;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -335,10 +335,10 @@ public class CityTaskScript : MonoBehaviour
 			Tex_StreetLight.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (2);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (1);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			TargetCount = 3;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -362,13 +362,13 @@ public class CityTaskScript : MonoBehaviour
 			Tex_People.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (3);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (2);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (1);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			TargetCount = 6;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -396,16 +396,16 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Dumpster.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (2);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (1);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (2);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			TargetCount = 6;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -437,19 +437,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Electricpole.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (2);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (2);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (2);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			Text_Electricpole.gameObject.SetActive (true);
-			Text_Electricpole.text = languageSetup.Instance.getElectricpole (1);
+			Text_Electricpole.text = languageSetup.Instance.getElectricpole (Count_Electricpole);
 
 
 			TargetCount = 8;
@@ -478,7 +478,7 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Hydrant.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (10);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 			TargetCount = 10;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
 			TextForTargets.myScript.Tex_Panels [0].GetComponent<GUITexture> ().texture = TextForTargets.myScript.Icons[0];
@@ -496,10 +496,10 @@ public class CityTaskScript : MonoBehaviour
 			Tex_ElectrcBox.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (5);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 			TargetCount = 7;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
 			TextForTargets.myScript.LoadText2 ( System.String.Concat(DinoCollider.myScript.Count_ElectroBox ,"/" ,  Count_ElectrcBox));
@@ -524,13 +524,13 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Tree.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (5);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (1);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			Text_Tree.gameObject.SetActive (true);
-			Text_Tree.text = languageSetup.Instance.getTree (5);
+			Text_Tree.text = languageSetup.Instance.getTree (Count_Tree);
 
 			TargetCount = 11;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
@@ -559,16 +559,16 @@ public class CityTaskScript : MonoBehaviour
 			Tex_MailBox.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (2);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			Text_Tree.gameObject.SetActive (true);
-			Text_Tree.text = languageSetup.Instance.getTree (5);
+			Text_Tree.text = languageSetup.Instance.getTree (Count_Tree);
 
 			Text_MailBox.gameObject.SetActive (true);
-			Text_MailBox.text = languageSetup.Instance.getMailBox (1);
+			Text_MailBox.text = languageSetup.Instance.getMailBox (Count_MailBox);
 
 			TargetCount = 10;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
@@ -601,19 +601,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_HouseTrailer.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Hydrant.gameObject.SetActive (true);
-			Text_Hydrant.text = languageSetup.Instance.getHydrants (2);
+			Text_Hydrant.text = languageSetup.Instance.getHydrants (Count_Hydrant);
 
 			Text_ElectrcBox.gameObject.SetActive (true);
-			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (2);
+			Text_ElectrcBox.text = languageSetup.Instance.getElectrcBox (Count_ElectrcBox);
 
 			Text_Tree.gameObject.SetActive (true);
-			Text_Tree.text = languageSetup.Instance.getTree (2);
+			Text_Tree.text = languageSetup.Instance.getTree (Count_Tree);
 
 			Text_MailBox.gameObject.SetActive (true);
-			Text_MailBox.text = languageSetup.Instance.getMailBox (1);
+			Text_MailBox.text = languageSetup.Instance.getMailBox (Count_MailBox);
 
 			Text_HouseTrailer.gameObject.SetActive (true);
-			Text_HouseTrailer.text = languageSetup.Instance.getHouseTrailer (1);
+			Text_HouseTrailer.text = languageSetup.Instance.getHouseTrailer (Count_HouseTrailer);
 
 			TargetCount = 8;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Hydrant ,"/" ,  Count_Hydrant));
@@ -639,7 +639,7 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Vehicles.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (5);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			TargetCount = 5;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -659,10 +659,10 @@ public class CityTaskScript : MonoBehaviour
 			Tex_StreetLight.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (5);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (5);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 			TargetCount = 10;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
 			TextForTargets.myScript.LoadText2 ( System.String.Concat(DinoCollider.myScript.Count_Streetlight, "/" ,  Count_StreetLight));
@@ -685,13 +685,13 @@ public class CityTaskScript : MonoBehaviour
 			Tex_People.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (5);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (2);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (2);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			TargetCount = 9;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -719,16 +719,16 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Dumpster.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (5);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (5);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (2);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (2);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			TargetCount = 14;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -760,19 +760,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Electricpole.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (1);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (1);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (6);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			Text_Electricpole.gameObject.SetActive (true);
-			Text_Electricpole.text = languageSetup.Instance.getElectricpole (2);
+			Text_Electricpole.text = languageSetup.Instance.getElectricpole (Count_Electricpole);
 
 
 			TargetCount = 11;
@@ -805,13 +805,13 @@ public class CityTaskScript : MonoBehaviour
 			Tex_People.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (1);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (5);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (5);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			TargetCount = 11;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -841,16 +841,16 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Dumpster.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (5);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (1);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (5);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			TargetCount = 12;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -882,19 +882,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Electricpole.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (5);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (1);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (7);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			Text_Electricpole.gameObject.SetActive (true);
-			Text_Electricpole.text = languageSetup.Instance.getElectricpole (1);
+			Text_Electricpole.text = languageSetup.Instance.getElectricpole (Count_Electricpole);
 
 			TargetCount = 15;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
@@ -929,19 +929,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Electricpole.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (4);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (2);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (7);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			Text_Electricpole.gameObject.SetActive (true);
-			Text_Electricpole.text = languageSetup.Instance.getElectricpole (2);
+			Text_Electricpole.text = languageSetup.Instance.getElectricpole (Count_Electricpole);
 
 
 			TargetCount = 16;
@@ -977,19 +977,19 @@ public class CityTaskScript : MonoBehaviour
 			Tex_Electricpole.GetComponent<GUITexture>().color = new Color(0.5f,0.5f,0.5f,0.5f);
 
 			Text_Vehicles.gameObject.SetActive (true);
-			Text_Vehicles.text = languageSetup.Instance.getVehicles (2);
+			Text_Vehicles.text = languageSetup.Instance.getVehicles (Count_Vehicles);
 
 			Text_StreetLight.gameObject.SetActive (true);
-			Text_StreetLight.text = languageSetup.Instance.getStreetLight (2);
+			Text_StreetLight.text = languageSetup.Instance.getStreetLight (Count_StreetLight);
 
 			Text_People.gameObject.SetActive (true);
-			Text_People.text = languageSetup.Instance.getPeople (7);
+			Text_People.text = languageSetup.Instance.getPeople (Count_People);
 
 			Text_Dumpster.gameObject.SetActive (true);
-			Text_Dumpster.text = languageSetup.Instance.getDumpster (1);
+			Text_Dumpster.text = languageSetup.Instance.getDumpster (Count_Dumpster);
 
 			Text_Electricpole.gameObject.SetActive (true);
-			Text_Electricpole.text = languageSetup.Instance.getElectricpole (5);
+			Text_Electricpole.text = languageSetup.Instance.getElectricpole (Count_Electricpole);
 
 			TargetCount = 17;
 			TextForTargets.myScript.LoadText1 ( System.String.Concat(DinoCollider.myScript.Count_Vehicles ,"/" ,  Count_Vehicles));
